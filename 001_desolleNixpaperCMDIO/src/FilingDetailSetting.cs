@@ -22,7 +22,7 @@ namespace de.solleNix.paperCMD.IO
 		bool _needsOcr = false;
 		public bool NeedsOcr { get => _needsOcr; set => _needsOcr = value; }
 
-		Common.OCRLanguage _ocrLanguage = Common.OCRLanguage.deu;
+		Common.OCRLanguage _ocrLanguage = Common.OCRLanguage.German;
 		public Common.OCRLanguage OCRLanguage { get => _ocrLanguage; set => _ocrLanguage = value; }
 
 		bool _needsTopDown = false;

@@ -1,4 +1,3 @@
-using de.solleNix.paperCMD.Common.XmlHandlingModule;
 using de.solleNix.paperCMD.IO.Filings.Common;
 using System;
 
