@@ -163,7 +163,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         private void FillFileFormatComboBox()
         {
-            fileTypes.Add(new ComboboxDisplayValueGeneric<FileType>("PDF/A-1a", FileType.PdfA));
+            fileTypes.Add(new ComboboxDisplayValueGeneric<FileType>("PDF/A-1a", FileType.PDF_A_1a));
             fileTypes.Add(new ComboboxDisplayValueGeneric<FileType>("Tiff", FileType.Tiff));
 
             fileFormatComboBox.SelectedValueChanged -= FileFormatComboBox_SelectedValueChanged;
@@ -235,7 +235,7 @@ namespace de.solleNix.paperCMD.Settings.UI
         private void InitializeFileCompressions()
         {
             pdfCompressions.Add(new ComboboxDisplayValueGeneric<FileCompression>("PDFJPEGCompression", FileCompression.PDFJPEGCompression));
-            pdfCompressions.Add(new ComboboxDisplayValueGeneric<FileCompression>("PDFJBIGCompression", FileCompression.PDFJBIG2Compression));
+            pdfCompressions.Add(new ComboboxDisplayValueGeneric<FileCompression>("PDFJBIGCompression", FileCompression.PDFJBIGCompression));
             pdfCompressions.Add(new ComboboxDisplayValueGeneric<FileCompression>("PDFCompressionJPEG2000", FileCompression.PDFCompressionJPEG2000));
             pdfCompressions.Add(new ComboboxDisplayValueGeneric<FileCompression>("PDFCompressionCCITT4", FileCompression.PDFCompressionCCITT4));
             pdfCompressions.Add(new ComboboxDisplayValueGeneric<FileCompression>("PDFCompressionFlate", FileCompression.PDFCompressionFlate));

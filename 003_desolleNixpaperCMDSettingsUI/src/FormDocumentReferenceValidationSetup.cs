@@ -167,7 +167,7 @@ namespace de.solleNix.paperCMD.Settings.UI {
             ocrValidationActionTypes.Add(new ComboboxDisplayValueGeneric<RecognitionValidationAction>(Properties.Resources.OCR_VALIDATION_ACTION_TYPE_NONE, RecognitionValidationAction.NONE));
             ocrValidationActionTypes.Add(new ComboboxDisplayValueGeneric<RecognitionValidationAction>(Properties.Resources.OCR_VALIDATION_ACTION_TYPE_FILING, RecognitionValidationAction.RedirectToFiling));
             ocrValidationTypes.Add(new ComboboxDisplayValueGeneric<RecognitionValidatorType>(Properties.Resources.OCR_VALIDATION_TYPE_NONE, RecognitionValidatorType.NONE));
-            ocrValidationTypes.Add(new ComboboxDisplayValueGeneric<RecognitionValidatorType>(Properties.Resources.OCR_VALIDATION_TYPE_REGEX, RecognitionValidatorType.Regex));
+            ocrValidationTypes.Add(new ComboboxDisplayValueGeneric<RecognitionValidatorType>(Properties.Resources.OCR_VALIDATION_TYPE_REGEX, RecognitionValidatorType.OCR_REGEX));
             FillFilingNames();
             ocrModeTypes.Add(new ComboboxDisplayValueGeneric<OCRMode>(Properties.Resources.OCR_MODE_TYPE_SLOW, OCRMode.Slow));
             ocrModeTypes.Add(new ComboboxDisplayValueGeneric<OCRMode>(Properties.Resources.OCR_MODE_TYPE_FAST, OCRMode.Fast));
@@ -182,7 +182,7 @@ namespace de.solleNix.paperCMD.Settings.UI {
             for (int i = 2; i < 10; i++) {
                 ocrOrientationDetectionAccuracies.Add(new ComboboxDisplayValueGeneric<float>(i.ToString(), i));
             }
-            ocrOrientationDetectionAccuracies.Add(new ComboboxDisplayValueGeneric<float>(string.Format("10 - {0}", Properties.Resources.OCR_ORIENTATION_DETECTION_ACCURACY_SPEED), 10));
+            ocrOrientationDetectionAccuracies.Add(new ComboboxDisplayValueGeneric<float>(string.Format("10 - {0}", Properties.Resources.OCR_ORIENTATION_DETECTION_ACCURACY_BEST), 10));
             // Languages are the .traineddata files in the Dictionaries folder next to this
             // assembly, so a file "deu.traineddata" yields "deu". The extension test is
             // case-sensitive, and other files are skipped.

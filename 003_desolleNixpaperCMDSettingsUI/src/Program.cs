@@ -1,6 +1,4 @@
 using de.solleNix.paperCMD.Common;
-using EloOfficeSharp.Import;
-using EloOfficeSharp.Import.Transfermedium;
 using NLog;
 using System;
 using System.IO;

@@ -1,0 +1,6 @@
+namespace de.solleNix.paperCMD.Settings.UI
+{
+	public class ExternalSystemKIServer : ExternalSystemAbstractControl
+	{
+	}
+}
