@@ -165,7 +165,8 @@ namespace de.solleNix.paperCMD.Setting
 							string programParameter = File.ReadAllText(fileName).Replace("ProgramSettings", "ServiceSettings");
 							program = serializer.Deserialize<AbstractSettings>(new XmlReaderSettings(), programParameter);
 							// Save removes null marker colours and writes to SettingPath, which
-							// was set just above.
+							// is set on the new object first.
+							program.SettingPath = path;
 							program.Save();
 						}
 						else

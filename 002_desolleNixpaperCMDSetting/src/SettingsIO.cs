@@ -3,8 +3,6 @@ using System.IO;
 using System.Xml;
 using ExtendedXmlSerializer;
 using ExtendedXmlSerializer.Configuration;
-using ExtendedXmlSerializer.ContentModel;
-using ExtendedXmlSerializer.ExtensionModel;
 
 namespace de.solleNix.paperCMD.Setting
 {
