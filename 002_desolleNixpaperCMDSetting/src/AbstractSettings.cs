@@ -230,14 +230,14 @@ namespace de.solleNix.paperCMD.Setting
 					filledIndexes.Remove(index);
 					continue;
 				}
-				// A gap below the first remaining filled index is padded at the front; gaps after
+				// A gap below the first remaining filled index is padded at its own slot; gaps after
 				// it are padded at the end.
 				if (filledIndexes.Count > 0)
 				{
 					int firstFilledIndex = filledIndexes.First();
 					if (index < firstFilledIndex)
 					{
-						settings.MarkerColors.Insert(0, null);
+						settings.MarkerColors.Insert(index, null);
 					}
 					else
 					{
