@@ -1,10 +1,18 @@
 using de.solleNix.paperCMD.IO.Filings.ProFile;
-using System.Collections.Generic;
+using de.solleNix.paperCMD.Setting;
+using de.solleNix.paperCMD.Settings.UI.Properties;
 
 namespace de.solleNix.paperCMD.Settings.UI
 {
-	public class ExternalSystemProfileServer : ExternalSystemAbstractControl
+	/// <summary>
+	/// The PRO.FILE servers of the settings.
+	/// </summary>
+	public class ExternalSystemProfileServer : ExternalSystemServerControl<ProFileServerSetting>
 	{
-		public List<ProFileServerSetting> Settings { get; private set; } = new List<ProFileServerSetting>();
+		protected override string ExistsMessage => Resources.EXTERNAL_SYSTEM_PROFILESETTING_EXISTS;
+
+		protected override ProFileServerSetting Copy(ProFileServerSetting setting) => new ProFileServerSetting(setting);
+
+		public override void FillControls(AbstractSettings settings) => this.FillControls(settings.ProfileServerSettings);
 	}
 }

@@ -103,7 +103,8 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         public override void FillControls(de.solleNix.paperCMD.Setting.AbstractSettings settings)
         {
-            this.FillControls(settings.ValidationSettings);
+            // A copy of the list, so that Abbrechen in FormAdvancedSettings leaves the settings unchanged; OK writes it back.
+            this.FillControls(new List<IRecognitionResultValidationSetting>(settings.ValidationSettings));
         }
 
         public void FillControls(List<IRecognitionResultValidationSetting> settings)

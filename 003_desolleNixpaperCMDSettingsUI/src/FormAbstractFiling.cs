@@ -402,8 +402,8 @@ namespace de.solleNix.paperCMD.Settings.UI
             string filingName = filingNameTextbox.Text.ToLower();
 
             // Keeping the filing's own name, or changing only its case, passes without a lookup,
-            // so the filing is not flagged against itself in the list.
-            if (Filing.FilingName != null && Filing.FilingName.ToLower() != filingName &&
+            // so the filing is not flagged against itself; a new filing (null name) is checked too.
+            if (Filing.FilingName?.ToLower() != filingName &&
                 filings.Any(f => f.FilingName.ToLower() == filingName))
             {
                 MessageBox.Show(

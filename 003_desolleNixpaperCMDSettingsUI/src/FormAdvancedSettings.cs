@@ -90,6 +90,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 		{
 			this.currentProgramSettings.SmtpServerSettings = this.externalSystemSmtpServer.SmtpServerSettings;
 			this.currentProgramSettings.ProfileServerSettings = this.externalSystemProfileServer.Settings;
+			this.currentProgramSettings.KIServerSettings = this.externalSystemKIServer.Settings;
 			this.currentProgramSettings.ValidationSettings = this.externalSystemValidationRules.ValidationSettings;
 			this.currentProgramSettings.DeleteBlankPage = this.deleteBlankPagesCheckBox.Checked;
 			this.currentProgramSettings.DeskewImage = this.deskewImagesCheckBox.Checked;

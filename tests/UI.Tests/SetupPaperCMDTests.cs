@@ -1,0 +1,89 @@
+using de.solleNix.paperCMD.Api.Usage.Setting;
+using de.solleNix.paperCMD.Setting;
+using de.solleNix.paperCMD.Settings.UI;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// FormSetupPaperCMD as FormMultiSetting opens it for Neu and Ändern: it edits the settings in place.
+/// </summary>
+public class SetupPaperCMDTests
+{
+	ServiceSettings settings = SettingsIO.CreateDefaultSetting<ServiceSettings>();
+
+	FormSetupPaperCMD Open() => new FormSetupPaperCMD(settings, "Neue Einstellungen", showActiveFormControl: true);
+
+	/// <summary>Clicks zone 1 and returns the menu it opens.</summary>
+	static ContextMenuStrip ClickZone1(FormSetupPaperCMD form)
+	{
+		Control zone1 = Ui.Field<Panel>(form, "zonesPanel").Controls.Cast<Control>().First(c => c.Text == "1");
+		Ui.Call(form, "ZoneButton_Click", zone1, System.EventArgs.Empty);
+		return Ui.Field<ContextMenuStrip>(form, "zoneContextMenuStrip");
+	}
+
+	[Fact]
+	public void ChangingTheRegionsChangesTheTemplate()
+	{
+		FormSetupPaperCMD form = Open();
+		Ui.Field<NumericUpDown>(form, "regionsRightNumericUpDown").Value = 3;
+		Assert.Equal(3, settings.SeparationTemplateSetting.NumberOfRegionsRight);
+		Assert.Equal(1, settings.SeparationTemplateSetting.NumberOfRegionsTop);
+		// top 1, right 3, bottom 1, left 1 and the centre
+		Assert.Equal(7, Ui.Field<Panel>(form, "zonesPanel").Controls.Count);
+	}
+
+	[Fact]
+	public void AFilingAssignedToAZoneSurvivesSaveAndLoad()
+	{
+		FormSetupPaperCMD form = Open();
+		ContextMenuStrip menu = ClickZone1(form);
+		Assert.Equal(settings.Filings.Count + 2, menu.Items.Count);
+		menu.Items[1].PerformClick();
+		string file = Path.GetTempFileName();
+		SettingsIO.Save(settings, file);
+		ServiceSettings loaded = SettingsIO.Load<ServiceSettings>(file);
+		loaded.PreInitializeSetting();
+		File.Delete(file);
+		Assert.Equal(1, loaded.AreaFilings.Single().Area);
+		Assert.Equal(settings.Filings[1].FilingName, loaded.AreaFilings.Single().ColorToFilings.Filings.Single().FilingName);
+		Assert.True(ClickZone1(form).Items.Cast<ToolStripItem>().OfType<ToolStripMenuItem>().ElementAt(1).Checked);
+	}
+
+	[Fact]
+	public void TheOcrSetupOfAZoneReplacesTheStoredOne()
+	{
+		DocumentReferenceAreaOCRSetting old = new DocumentReferenceAreaOCRSetting { Area = 1 };
+		settings.DocumentReferenceOcrSettings.Add(old);
+		ContextMenuStrip menu = ClickZone1(Open());
+		IDocumentReferenceAreaOCRSetting stored = null;
+		Ui.Answer(() => menu.Items[menu.Items.Count - 1].PerformClick(), f =>
+		{
+			Ui.Field<CheckBox>(f, "ocrDespeckleCheckBox").Checked = true;
+			stored = ((FormDocumentReferenceValidationSetup)f).AreaOcrSetting;
+			return DialogResult.OK;
+		});
+		Assert.Same(stored, settings.DocumentReferenceOcrSettings.Single());
+		Assert.True(stored.OcrSetting.DespeckleEnabled);
+		Assert.False(old.OcrSetting.DespeckleEnabled);
+	}
+
+	[Fact]
+	public void ANewDateFormatIsWrittenBackFirst()
+	{
+		FormSetupPaperCMD form = Open();
+		Ui.Answer(() => Ui.Call(form, "DateFormatButton_Click"), f =>
+		{
+			Ui.Answer(() => Ui.Call(f, "addFormatButton_Click"), add =>
+			{
+				Ui.Field<TextBox>(add, "formatTextBox").Text = "yyyyMMdd";
+				return DialogResult.OK;
+			});
+			ComboBox formats = Ui.Field<ComboBox>(f, "formatComboBox");
+			formats.SelectedIndex = formats.Items.Count - 1;
+			return DialogResult.OK;
+		});
+		Assert.Equal(new[] { "yyyyMMdd", "yyyy-MM-dd", "dd.MM.yyyy" }, settings.DateFormats);
+	}
+}
