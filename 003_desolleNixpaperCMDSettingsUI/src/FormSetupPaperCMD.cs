@@ -91,6 +91,15 @@ namespace de.solleNix.paperCMD.Settings.UI
             {
                 settings.Filings.AddRange(form.AddedFilings);
                 settings.Filings.RemoveAll(form.DeletedFilings.Contains);
+                // A deleted filing leaves its zones too: the settings would not load again while a
+                // zone names a filing that is gone.
+                foreach (AreaToSplitterIndexToFilings areaFiling in settings.AreaFilings.ToList())
+                {
+                    foreach (IFiling filing in form.DeletedFilings.Where(areaFiling.ColorToFilings.Filings.Contains).ToList())
+                    {
+                        ToggleAreaFiling(areaFiling.Area, filing);
+                    }
+                }
             }
         }
 
