@@ -52,6 +52,21 @@ public class SetupPaperCMDTests
 	}
 
 	[Fact]
+	public void ADeletedFilingLeavesItsZone()
+	{
+		FormSetupPaperCMD form = Open();
+		ClickZone1(form).Items[1].PerformClick();
+		Ui.Answer(() => Ui.Call(form, "FilingsButton_Click"), filings =>
+		{
+			FilingControl control = Ui.Field<Panel>(filings, "panelFilings").Controls.OfType<FilingControl>().First(c => c.Filing == settings.Filings[1]);
+			Ui.Answer(() => Ui.Call(control, "ButtonRemove_Click"), box => DialogResult.Yes);
+			return DialogResult.OK;
+		});
+		Assert.Single(settings.Filings);
+		Assert.Empty(settings.AreaFilings);
+	}
+
+	[Fact]
 	public void TheOcrSetupOfAZoneReplacesTheStoredOne()
 	{
 		DocumentReferenceAreaOCRSetting old = new DocumentReferenceAreaOCRSetting { Area = 1 };
