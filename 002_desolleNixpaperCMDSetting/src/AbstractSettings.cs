@@ -255,9 +255,10 @@ namespace de.solleNix.paperCMD.Setting
 				// FilingNames is the persisted form; Filings is filled here with the matching
 				// objects, and an unknown name throws.
 				SplitterIndexToFilings colorToFilings = areaFiling.ColorToFilings;
-				for (int colorFilingsIndex = 0; colorFilingsIndex < colorToFilings.FilingNames.Count; colorFilingsIndex++)
+				List<string> filingNames = colorToFilings.FilingNames;
+				for (int colorFilingsIndex = 0; colorFilingsIndex < filingNames.Count; colorFilingsIndex++)
 				{
-					string filingName = colorToFilings.FilingNames[colorFilingsIndex];
+					string filingName = filingNames[colorFilingsIndex];
 					colorToFilings.Filings.Add(settings.Filings.First(f => f.FilingName == filingName));
 				}
 			}

@@ -5,13 +5,15 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace de.solleNix.paperCMD.Settings.UI
 {
 	/// <summary>
 	/// Lists one kind of server and adds, edits and deletes one in FormExternalSystemEdit. It works
-	/// on a copy of the settings' list, which FormAdvancedSettings writes back on OK only.
+	/// on a copy of the settings' list and edits copies of the servers; FormAdvancedSettings writes
+	/// both back on OK only.
 	/// </summary>
 	public abstract class ExternalSystemServerControl<T> : ExternalSystemAbstractControl where T : class, IExternalSystem, new()
 	{
@@ -21,6 +23,12 @@ namespace de.solleNix.paperCMD.Settings.UI
 		private BindingList<ComboboxDisplayValueGeneric<T>> bindingSettings = new BindingList<ComboboxDisplayValueGeneric<T>>();
 
 		List<T> _settings = new List<T>();
+
+		/// <summary>
+		/// Each accepted edit: the edited copy in the list, and the server it stands for, which the
+		/// settings and their filings hold.
+		/// </summary>
+		private readonly List<Tuple<T, T>> edits = new List<Tuple<T, T>>();
 		#endregion
 
 
@@ -52,6 +60,28 @@ namespace de.solleNix.paperCMD.Settings.UI
 			this.settingComboBox.DisplayMember = "Display";
 			this.settingComboBox.ValueMember = "Value";
 			this.ChangeButtonsEnabled();
+		}
+
+		/// <summary>
+		/// Writes each edited copy's values into the server it stands for and puts that server back
+		/// in the copy's place, so the filings that hold it see the new values.
+		/// </summary>
+		public void ApplyEdits()
+		{
+			foreach (Tuple<T, T> edit in this.edits)
+			{
+				int index = this.Settings.FindIndex(s => s == edit.Item1);
+				if (index < 0)
+				{
+					continue;
+				}
+				foreach (PropertyInfo property in typeof(T).GetProperties().Where(p => p.CanWrite))
+				{
+					property.SetValue(edit.Item2, property.GetValue(edit.Item1));
+				}
+				this.Settings[index] = edit.Item2;
+			}
+			this.edits.Clear();
 		}
 
 		private void ChangeButtonsEnabled()
@@ -117,6 +147,9 @@ namespace de.solleNix.paperCMD.Settings.UI
 			{
 				return;
 			}
+			Tuple<T, T> earlier = this.edits.Find(edit => edit.Item1 == current);
+			this.edits.Remove(earlier);
+			this.edits.Add(Tuple.Create(copy, earlier?.Item2 ?? current));
 			int index = this.Settings.IndexOf(current);
 			this.Settings[index] = copy;
 			this.bindingSettings[index] = new ComboboxDisplayValueGeneric<T>(copy.ToString(), copy);

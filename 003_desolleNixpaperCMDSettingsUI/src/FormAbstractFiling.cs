@@ -100,7 +100,8 @@ namespace de.solleNix.paperCMD.Settings.UI
 
             // The detail setting is applied before the file handling, and the format is set before
             // the compression in FillFileHandlingSetting, because selecting a format rebinds the
-            // compression list and resets its value to the first entry.
+            // compression list and resets its value to the first entry; the stored compression is
+            // read before and selected after.
             FillFilingDetailSetting();
             FillFileHandlingSetting();
         }
@@ -157,8 +158,9 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         private void FillFileHandlingSetting()
         {
+            FileCompression fileCompression = FileHandling.FileCompression;
             fileFormatComboBox.SelectedValue = FileHandling.FileType;
-            fileCompressionComboBox.SelectedValue = FileHandling.FileCompression;
+            fileCompressionComboBox.SelectedValue = fileCompression;
         }
 
         private void FillFileFormatComboBox()

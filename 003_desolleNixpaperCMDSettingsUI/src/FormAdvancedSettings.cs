@@ -88,6 +88,9 @@ namespace de.solleNix.paperCMD.Settings.UI
 		/// </summary>
 		private void AssignSettings()
 		{
+			this.externalSystemSmtpServer.ApplyEdits();
+			this.externalSystemProfileServer.ApplyEdits();
+			this.externalSystemKIServer.ApplyEdits();
 			this.currentProgramSettings.SmtpServerSettings = this.externalSystemSmtpServer.SmtpServerSettings;
 			this.currentProgramSettings.ProfileServerSettings = this.externalSystemProfileServer.Settings;
 			this.currentProgramSettings.KIServerSettings = this.externalSystemKIServer.Settings;

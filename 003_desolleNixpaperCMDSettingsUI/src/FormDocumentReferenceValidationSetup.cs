@@ -104,8 +104,9 @@ namespace de.solleNix.paperCMD.Settings.UI {
             // differs from the unchecked default, so a stored false writes nothing back.
             ocrEnableDeskewCheckBox.Checked = ocrSetting.DeskewEnabled;
             ocrDespeckleCheckBox.Checked = ocrSetting.DespeckleEnabled;
-            // When DetectOrientation is true, its handler reads the accuracy combobox, which is
-            // already bound here but not yet set to the stored accuracy.
+            // When DetectOrientation is true, its handler reads the accuracy combobox, so the
+            // stored accuracy is selected first (its handler is not yet attached).
+            ocrOrientationDetectionAccuracyCombobox.SelectedValue = ocrSetting.OrientationDetectionAccuracy;
             ocrDetectOrientationCheckBox.Checked = ocrSetting.DetectOrientation;
             replaceNothingRadiobutton.CheckedChanged += ReplaceNothingRadiobutton_CheckedChanged;
             replaceAllSpacesRadiobutton.CheckedChanged += ReplaceAllSpacesRadiobutton_CheckedChanged;

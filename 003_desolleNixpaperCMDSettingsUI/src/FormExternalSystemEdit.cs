@@ -100,8 +100,9 @@ namespace de.solleNix.paperCMD.Settings.UI
 					if (!portValid) return Resources.REQUEST_VALID_PORT_RANGE;
 					smtp.Server = this.serverTextBox.Text;
 					smtp.Port = port;
-					// No user name means no authentication.
+					// No user name means no authentication; with one, the setting's default methods.
 					smtp.Username = this.userTextBox.Text.Length == 0 ? null : this.userTextBox.Text;
+					smtp.AuthenticationMethod = smtp.Username == null ? AuthenticationMethods.None : new SmtpServerSetting().AuthenticationMethod;
 					smtp.SslStartupMode = this.sslCheckBox.Checked ? SslStartupMode.ExplicitSsl : SslStartupMode.Plain;
 					break;
 				case ProFileServerSetting proFile:

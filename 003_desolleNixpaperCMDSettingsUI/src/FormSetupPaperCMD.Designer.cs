@@ -82,7 +82,7 @@ namespace de.solleNix.paperCMD.Settings.UI
             // regionsTopNumericUpDown
             // 
             this.regionsTopNumericUpDown.Location = new System.Drawing.Point(220, 23);
-            this.regionsTopNumericUpDown.Maximum = new decimal(new int[] { 3, 0, 0, 0 });
+            this.regionsTopNumericUpDown.Maximum = new decimal(new int[] { 2, 0, 0, 0 });
             this.regionsTopNumericUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.regionsTopNumericUpDown.Name = "regionsTopNumericUpDown";
             this.regionsTopNumericUpDown.Size = new System.Drawing.Size(50, 20);
@@ -116,7 +116,7 @@ namespace de.solleNix.paperCMD.Settings.UI
             // regionsBottomNumericUpDown
             // 
             this.regionsBottomNumericUpDown.Location = new System.Drawing.Point(220, 83);
-            this.regionsBottomNumericUpDown.Maximum = new decimal(new int[] { 3, 0, 0, 0 });
+            this.regionsBottomNumericUpDown.Maximum = new decimal(new int[] { 2, 0, 0, 0 });
             this.regionsBottomNumericUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.regionsBottomNumericUpDown.Name = "regionsBottomNumericUpDown";
             this.regionsBottomNumericUpDown.Size = new System.Drawing.Size(50, 20);

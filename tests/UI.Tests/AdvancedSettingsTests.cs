@@ -36,8 +36,8 @@ public class AdvancedSettingsTests
 		Ui.Call(form, "ButtonOk_Click");
 		Assert.Equal("scanner@smtp.x.de:25", settings.SmtpServerSettings.Single().ToString());
 		Assert.Equal("scanner@http://ki", settings.KIServerSettings.Single().ToString());
-		Assert.Equal("neu", settings.ProfileServerSettings.Single().Tenant);
-		Assert.Equal("alt", old.Tenant);
+		Assert.Same(old, settings.ProfileServerSettings.Single());
+		Assert.Equal("neu", old.Tenant);
 	}
 
 	[Theory]
