@@ -51,6 +51,7 @@ public class SettingsTests : IDisposable
 		settings.Filings.Add(new ProFileFiling { FilingName = "Akte", Destination = new ProFileFilingDestination { ProFileServerSetting = new ProFileServerSetting { Server = "pf", Tenant = "t1", Port = 9090 }, ProFileSetting = fields } });
 		SplitterIndexToFilings colorToFilings = new SplitterIndexToFilings { SplitterIndex = AssignedFor.Filing };
 		colorToFilings.Filings.Add(settings.Filings[1]);
+		colorToFilings.Filings.Add(settings.Filings[2]);
 		settings.AreaFilings.Add(new AreaToSplitterIndexToFilings { Area = 2, ColorToFilings = colorToFilings });
 		BarcodeValidationSetting barcode = new BarcodeValidationSetting { Name = "BC", ValidationLinkType = ValidationLinkType.AND };
 		barcode.ValidatorSettings.Add(new BCRegexValidationSetting { RegexPattern = @"^\d+$" });
@@ -85,7 +86,7 @@ public class SettingsTests : IDisposable
 		Assert.Equal("Nummer=<Barcode>;", proFile.ProFileSetting.ToString());
 		Assert.Equal(9090, proFile.ProFileServerSetting.Port);
 		Assert.Same(loaded.Filings[0], loaded.NotRecognizedFiling);
-		Assert.Same(loaded.Filings[1], loaded.AreaFilings[0].ColorToFilings.Filings.Single());
+		Assert.Equal(new[] { loaded.Filings[1], loaded.Filings[2] }, loaded.AreaFilings[0].ColorToFilings.Filings);
 		Assert.Same(loaded.Filings[2], loaded.ResultValidationSettings[0].FailureFiling);
 		BarcodeValidationSetting validation = (BarcodeValidationSetting)loaded.ResultValidationSettings[0].Settings.Single();
 		Assert.Same(loaded.ValidationSettings[0], validation);

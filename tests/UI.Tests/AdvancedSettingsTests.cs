@@ -1,3 +1,4 @@
+using de.solleNix.Mail;
 using de.solleNix.paperCMD.Api.Usage.Setting;
 using de.solleNix.paperCMD.Api.Usage.Validation;
 using de.solleNix.paperCMD.IO.Filings.Email;
@@ -33,11 +34,29 @@ public class AdvancedSettingsTests
 		AddServer(Ui.Field<ExternalSystemKIServer>(form, "externalSystemKIServer"), "http://ki");
 		Ui.Answer(() => Ui.Call(Ui.Field<ExternalSystemProfileServer>(form, "externalSystemProfileServer"), "ButtonEditSetting_Click"),
 			f => { Ui.Field<TextBox>(f, "tenantTextBox").Text = "neu"; return DialogResult.OK; });
+		Ui.Field<CheckBox>(form, "deskewImagesCheckBox").Checked = true;
+		Ui.Field<CheckBox>(form, "deleteBlankPagesCheckBox").Checked = true;
 		Ui.Call(form, "ButtonOk_Click");
 		Assert.Equal("scanner@smtp.x.de:25", settings.SmtpServerSettings.Single().ToString());
 		Assert.Equal("scanner@http://ki", settings.KIServerSettings.Single().ToString());
+		// The edited server is the object that the settings and their filings hold.
 		Assert.Same(old, settings.ProfileServerSettings.Single());
 		Assert.Equal("neu", old.Tenant);
+		Assert.True(settings.DeskewImage && settings.DeleteBlankPage);
+	}
+
+	[Theory]
+	[InlineData("", AuthenticationMethods.None)]
+	[InlineData("scanner", AuthenticationMethods.SSPI | AuthenticationMethods.TwoLogin | AuthenticationMethods.XOAUTH2)]
+	public void AnSmtpServerLogsInOnlyWithAUserName(string user, AuthenticationMethods expected)
+	{
+		SmtpServerSetting smtp = new SmtpServerSetting { Server = "smtp.x.de", Port = 25, Username = "alt", AuthenticationMethod = AuthenticationMethods.TwoLogin };
+		settings.SmtpServerSettings.Add(smtp);
+		var form = new FormAdvancedSettings(settings);
+		Ui.Answer(() => Ui.Call(Ui.Field<ExternalSystemSmtpServer>(form, "externalSystemSmtpServer"), "ButtonEditSetting_Click"),
+			f => { Ui.Field<TextBox>(f, "userTextBox").Text = user; return DialogResult.OK; });
+		Ui.Call(form, "ButtonOk_Click");
+		Assert.Equal(expected, smtp.AuthenticationMethod);
 	}
 
 	[Theory]
@@ -93,15 +112,5 @@ public class AdvancedSettingsTests
 		Assert.Equal(button == "ButtonOk_Click" ? count + 1 : count, settings.ValidationSettings.Count);
 		if (button == "ButtonOk_Click")
 			Assert.Equal(@"^\d{4}$", ((DRValidationSetting)settings.ValidationSettings.Single(v => v.Name == "AZ")).RegexPattern);
-	}
-
-	[Fact]
-	public void DeskewAndBlankPagesAreStored()
-	{
-		var form = new FormAdvancedSettings(settings);
-		Ui.Field<CheckBox>(form, "deskewImagesCheckBox").Checked = true;
-		Ui.Field<CheckBox>(form, "deleteBlankPagesCheckBox").Checked = true;
-		Ui.Call(form, "ButtonOk_Click");
-		Assert.True(settings.DeskewImage && settings.DeleteBlankPage);
 	}
 }

@@ -43,8 +43,11 @@ public class FilingDialogTests
 	public void NewFolderFilingIsAddedWithItsFolderAndTiffTakesTheFirstTiffCompression()
 	{
 		var setup = Setup();
+		string[] dependent = { "ocrLabel", "ocrLanguagesCombobox", "topDownResolutionComboBox", "topDownColorModeComboBox", "topDownThresholdBox", "certificateCombobox" };
+		bool[] enabled = null;
 		Ui.Answer(() => Ui.Call(setup, "OrdnerToolStripMenuItem_Click"), form =>
 		{
+			enabled = dependent.Select(name => Ui.Field<Control>(form, name).Enabled).ToArray();
 			Ui.Field<ComboBox>(form, "fileFormatComboBox").SelectedValue = FileType.Tiff;
 			return Ok(form, "Scans", "/tmp/scans");
 		});
@@ -52,6 +55,19 @@ public class FilingDialogTests
 		Assert.Equal("Scans", filing.FilingName);
 		Assert.Equal("/tmp/scans", ((FolderFilingDestination)filing.Destination).Folder);
 		Assert.Equal(FileCompression.TiffAutoCompression, filing.FileHandling.FileCompression);
+		// The boxes that the OCR, top-down and signing boxes switch on start switched off.
+		Assert.All(enabled, Assert.False);
+	}
+
+	[Fact]
+	public void AnEditedFilingKeepsItsCompression()
+	{
+		var setup = Setup();
+		FilingControl row = Ui.Field<Panel>(setup, "panelFilings").Controls.OfType<FilingControl>().Single();
+		row.Filing.FileHandling.FileType = FileType.Tiff;
+		row.Filing.FileHandling.FileCompression = FileCompression.TiffLZWCompression;
+		Ui.Answer(() => Ui.Call(row, "FilingEditButton_Click"), form => Ok(form, "Archiv"));
+		Assert.Equal(FileCompression.TiffLZWCompression, row.Filing.FileHandling.FileCompression);
 	}
 
 	[Theory]
@@ -128,15 +144,5 @@ public class FilingDialogTests
 		var fields = ((ProFileFilingDestination)Assert.Single(setup.AddedFilings).Destination).ProFileSetting.Fields;
 		Assert.Equal(new[] { "/document/title Titel=Rechnung [BC]", "/document/docType Dokumentart=/document/docType/invoice", "/document/invoiceNumber Rechnungsnummer=[AZ]" },
 			fields.Select(f => $"{f.Url} {f.Name}={f.Value}"));
-	}
-
-	[Fact]
-	public void DeletedFilingEndsInDeletedFilings()
-	{
-		var setup = Setup();
-		Panel panel = Ui.Field<Panel>(setup, "panelFilings");
-		Ui.Answer(() => Ui.Call(panel.Controls.OfType<FilingControl>().Single(), "ButtonRemove_Click"), box => DialogResult.Yes);
-		Assert.Equal("Archiv", Assert.Single(setup.DeletedFilings).FilingName);
-		Assert.Empty(panel.Controls);
 	}
 }

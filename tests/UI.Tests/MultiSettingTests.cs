@@ -144,9 +144,42 @@ public class MultiSettingTests : IDisposable
 
 		Services("paperCMD Service\tAutomatic\tStopped");
 		var form = Open();
+		File.Delete(listFile);
 		string shown = null;
 		Ui.Answer(() => Ui.Call(form, "RestartServiceButton_Click"), box => { shown = Ui.Field<string>(box, "msgbox_text"); return DialogResult.OK; });
 		Assert.Contains("Restarted", shown);
 		Assert.True(File.Exists(listFile));
+	}
+
+	/// <summary>Answers the setup dialog: the right side gets 3 zones, and the dialog closes with result.</summary>
+	static Func<Form, DialogResult> ThreeZonesRight(DialogResult result) => setup =>
+	{
+		Ui.Field<NumericUpDown>(setup, "regionsRightNumericUpDown").Value = 3;
+		return result;
+	};
+
+	[Fact]
+	public void NewAddsTheSettingSetUpInTheDialog()
+	{
+		var form = Open();
+		string file = Path.Combine(folder, "Neu.xml");
+		Ui.Answer(() => Ui.Call(form, "NewSettingButton_Click"), ThreeZonesRight(DialogResult.OK), ChooseFile(file));
+		Assert.Equal("Neu", Entry(form, 0).Name);
+		Assert.Equal(3, SettingsIO.Load<ServiceSettings>(file).SeparationTemplateSetting.NumberOfRegionsRight);
+	}
+
+	[Fact]
+	public void ChangeWritesTheFileOnOkAndReloadsItOnCancel()
+	{
+		string file = NewSettingsFile("Vier");
+		var form = Open(file);
+		List(form).SelectedIndex = 0;
+		string before = File.ReadAllText(file);
+		Ui.Answer(() => Ui.Call(form, "ChangeSettingButton_Click"), ThreeZonesRight(DialogResult.Cancel));
+		Assert.Equal(before, File.ReadAllText(file));
+		Assert.Equal(1, Entry(form, 0).Settings.SeparationTemplateSetting.NumberOfRegionsRight);
+
+		Ui.Answer(() => Ui.Call(form, "ChangeSettingButton_Click"), ThreeZonesRight(DialogResult.OK));
+		Assert.Equal(3, SettingsIO.Load<ServiceSettings>(file).SeparationTemplateSetting.NumberOfRegionsRight);
 	}
 }

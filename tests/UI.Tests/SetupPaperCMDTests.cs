@@ -1,7 +1,7 @@
+using de.solleNix.paperCMD.Api.Setting;
 using de.solleNix.paperCMD.Api.Usage.Setting;
 using de.solleNix.paperCMD.Setting;
 using de.solleNix.paperCMD.Settings.UI;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -32,22 +32,22 @@ public class SetupPaperCMDTests
 		Assert.Equal(1, settings.SeparationTemplateSetting.NumberOfRegionsTop);
 		// top 1, right 3, bottom 1, left 1 and the centre
 		Assert.Equal(7, Ui.Field<Panel>(form, "zonesPanel").Controls.Count);
+		// Oben and Unten go up to as many zones as are drawn there.
+		foreach (string side in new[] { "regionsTopNumericUpDown", "regionsBottomNumericUpDown" })
+			Ui.Field<NumericUpDown>(form, side).Value = Ui.Field<NumericUpDown>(form, side).Maximum;
+		SeparationTemplateSetting template = settings.SeparationTemplateSetting;
+		Assert.Equal(template.NumberOfRegionsTop + 3 + template.NumberOfRegionsBottom + 1 + 1, Ui.Field<Panel>(form, "zonesPanel").Controls.Count);
 	}
 
 	[Fact]
-	public void AFilingAssignedToAZoneSurvivesSaveAndLoad()
+	public void AFilingAssignedToAZoneIsInTheSettings()
 	{
 		FormSetupPaperCMD form = Open();
 		ContextMenuStrip menu = ClickZone1(form);
 		Assert.Equal(settings.Filings.Count + 2, menu.Items.Count);
 		menu.Items[1].PerformClick();
-		string file = Path.GetTempFileName();
-		SettingsIO.Save(settings, file);
-		ServiceSettings loaded = SettingsIO.Load<ServiceSettings>(file);
-		loaded.PreInitializeSetting();
-		File.Delete(file);
-		Assert.Equal(1, loaded.AreaFilings.Single().Area);
-		Assert.Equal(settings.Filings[1].FilingName, loaded.AreaFilings.Single().ColorToFilings.Filings.Single().FilingName);
+		Assert.Equal(1, settings.AreaFilings.Single().Area);
+		Assert.Same(settings.Filings[1], settings.AreaFilings.Single().ColorToFilings.Filings.Single());
 		Assert.True(ClickZone1(form).Items.Cast<ToolStripItem>().OfType<ToolStripMenuItem>().ElementAt(1).Checked);
 	}
 
@@ -70,6 +70,8 @@ public class SetupPaperCMDTests
 	public void TheOcrSetupOfAZoneReplacesTheStoredOne()
 	{
 		DocumentReferenceAreaOCRSetting old = new DocumentReferenceAreaOCRSetting { Area = 1 };
+		old.OcrSetting.DetectOrientation = true;
+		old.OcrSetting.OrientationDetectionAccuracy = 7;
 		settings.DocumentReferenceOcrSettings.Add(old);
 		ContextMenuStrip menu = ClickZone1(Open());
 		IDocumentReferenceAreaOCRSetting stored = null;
@@ -81,6 +83,7 @@ public class SetupPaperCMDTests
 		});
 		Assert.Same(stored, settings.DocumentReferenceOcrSettings.Single());
 		Assert.True(stored.OcrSetting.DespeckleEnabled);
+		Assert.Equal(7, stored.OcrSetting.OrientationDetectionAccuracy);
 		Assert.False(old.OcrSetting.DespeckleEnabled);
 	}
 
