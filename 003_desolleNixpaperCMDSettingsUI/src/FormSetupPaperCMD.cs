@@ -85,7 +85,7 @@ namespace de.solleNix.paperCMD.Settings.UI
             // One language per dictionary file beside the exe, as FormDocumentReferenceValidationSetup lists them.
             List<OcrLanguageDisplayValue> ocrLanguages = Directory.EnumerateFiles(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Dictionaries"), "*.traineddata")
                 .Select(f => new OcrLanguageDisplayValue(Path.GetFileNameWithoutExtension(f))).ToList();
-            List<IExternalSystem> externalSystems = settings.SmtpServerSettings.Concat<IExternalSystem>(settings.ProfileServerSettings).Concat(settings.EloServerSettings).ToList();
+            List<IExternalSystem> externalSystems = settings.SmtpServerSettings.Concat<IExternalSystem>(settings.ProfileServerSettings).ToList();
             FormSetupFilings form = new FormSetupFilings(settings.Filings, ocrLanguages, externalSystems, settings.CertificateSettings);
             if (form.ShowDialog() == DialogResult.OK)
             {

@@ -135,7 +135,7 @@ namespace ExtendedXmlSerializer
 		static Type ItemType(Type listType) => listType.IsGenericType ? listType.GetGenericArguments()[0] : typeof(object);
 
 		static bool IsSimple(Type type)
-			=> type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(Guid) || type == typeof(DateTime);
+			=> type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(Guid);
 
 		/// <summary>
 		/// A char is written as its number, since '\0' cannot stand in XML text.
@@ -147,9 +147,7 @@ namespace ExtendedXmlSerializer
 				case string text: return text;
 				case bool flag: return flag ? "true" : "false";
 				case char character: return ((int)character).ToString(Invariant);
-				case float _:
-				case double _: return ((IFormattable)value).ToString("R", Invariant);
-				case DateTime date: return date.ToString("o", Invariant);
+				case float _: return ((IFormattable)value).ToString("R", Invariant);
 				case IFormattable formattable: return formattable.ToString(null, Invariant);
 				default: return value.ToString();
 			}
@@ -160,7 +158,6 @@ namespace ExtendedXmlSerializer
 			if (type.IsEnum) return Enum.Parse(type, text);
 			if (type == typeof(Guid)) return Guid.Parse(text);
 			if (type == typeof(char)) return (char)int.Parse(text, Invariant);
-			if (type == typeof(DateTime)) return DateTime.Parse(text, Invariant, DateTimeStyles.RoundtripKind);
 			return Convert.ChangeType(text, type, Invariant);
 		}
 

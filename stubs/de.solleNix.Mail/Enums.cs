@@ -29,7 +29,6 @@ namespace de.solleNix.Mail
 	/// </summary>
 	public enum SecurityProtocol
 	{
-		Auto,
-		Tls12
+		Auto
 	}
 }

@@ -24,7 +24,6 @@ namespace de.solleNix.Mail
 	public class SMTPServer : ISmtpServer
 	{
 		AuthenticationMethods authenticationMethods;
-		SecurityProtocol securityProtocol;
 		SslStartupMode sslStartupMode;
 		string username;
 		string password;
@@ -39,7 +38,6 @@ namespace de.solleNix.Mail
 
 		public ISmtpServer ChainConfigureConnection(SecurityProtocol securityProtocol, SslStartupMode sslStartupMode)
 		{
-			this.securityProtocol = securityProtocol;
 			this.sslStartupMode = sslStartupMode;
 			return this;
 		}
@@ -63,9 +61,6 @@ namespace de.solleNix.Mail
 		/// </summary>
 		public bool Send(IEmailDocument document)
 		{
-			if (securityProtocol == SecurityProtocol.Tls12)
-				ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-
 			using (MailMessage message = new MailMessage())
 			using (SmtpClient client = new SmtpClient(server, port))
 			{
