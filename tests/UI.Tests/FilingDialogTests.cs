@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -68,6 +69,9 @@ public class FilingDialogTests
 		row.Filing.FileHandling.FileCompression = FileCompression.TiffLZWCompression;
 		Ui.Answer(() => Ui.Call(row, "FilingEditButton_Click"), form => Ok(form, "Archiv"));
 		Assert.Equal(FileCompression.TiffLZWCompression, row.Filing.FileHandling.FileCompression);
+		// The row's image-only edit and delete buttons are seen and told apart.
+		Color[] buttons = new[] { "filingEditButton", "buttonRemove" }.Select(b => ((Bitmap)Ui.Field<Button>(row, b).Image).GetPixel(8, 8)).ToArray();
+		Assert.True(buttons[0].A == 255 && buttons[1].A == 255 && buttons[0] != buttons[1]);
 	}
 
 	[Theory]

@@ -1,9 +1,11 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using de.solleNix.paperCMD.Setting;
 using de.solleNix.paperCMD.Settings.UI;
+using de.solleNix.paperCMD.Settings.UI.Properties;
 using Xunit;
 
 public class MultiSettingTests : IDisposable
@@ -113,6 +115,9 @@ public class MultiSettingTests : IDisposable
 		Ui.Answer(() => Ui.Call(form, "ToggleActiveSettingButton_Click"), box => DialogResult.Yes);
 		Assert.False(Entry(form, 0).Activated);
 		Assert.True(Entry(form, 1).Activated);
+		// An active and an inactive setting are drawn with icons that are seen and told apart.
+		Color active = Resources.ProcessComplete_16x.GetPixel(8, 8), inactive = Resources.Process_16x.GetPixel(8, 8);
+		Assert.True(active.A == 255 && inactive.A == 255 && active != inactive);
 
 		Ui.Call(form, "CloseButton_Click");
 		Assert.True(SettingsIO.Load<MultiServiceSettings>(listFile).Settings.Single(s => s.Activated).Name == "B");
