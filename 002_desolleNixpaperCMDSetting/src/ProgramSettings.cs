@@ -93,7 +93,7 @@ namespace de.solleNix.paperCMD.Setting
 		}
 
 		/// <summary>
-		/// Write errors propagate here, unlike in the service variant.
+		/// Write errors propagate here, as in the service variant.
 		/// </summary>
 		public void Save(string path)
 		{

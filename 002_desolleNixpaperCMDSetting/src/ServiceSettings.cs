@@ -12,6 +12,8 @@ namespace de.solleNix.paperCMD.Setting
 {
 	public class ServiceSettings : AbstractSettings
 	{
+		private static readonly Logger logger = LogManager.GetCurrentClassLogger();
+
 		public override string Name => "ServiceSettings.xml";
 
 		public static ServiceSettings Load()
@@ -22,8 +24,7 @@ namespace de.solleNix.paperCMD.Setting
 		}
 
 		/// <summary>
-		/// Errors while serializing or writing are swallowed; a failed save leaves the previous
-		/// file without any signal.
+		/// Errors while serializing or writing are logged and passed on to the caller.
 		/// </summary>
 		public void Save(string path)
 		{
@@ -32,8 +33,10 @@ namespace de.solleNix.paperCMD.Setting
 				string settingsParameter = serializer.Serialize(new XmlWriterSettings { Indent = true }, this);
 				File.WriteAllText(Path.Combine(path, Name), settingsParameter);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				logger.Error(ex, "Saving {0} in {1} failed", Name, path);
+				throw;
 			}
 		}
 

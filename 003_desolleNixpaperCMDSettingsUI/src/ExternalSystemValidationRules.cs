@@ -121,7 +121,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         private void BarcodeValidierungToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormBCValidation screen = new FormBCValidation(null);
+            using FormBCValidation screen = new FormBCValidation(null);
             if (screen.ShowDialog() == DialogResult.Cancel)
             {
                 return;
@@ -132,7 +132,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         private void DocRefValidationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormDRValidation screen = new FormDRValidation(null);
+            using FormDRValidation screen = new FormDRValidation(null);
             if (screen.ShowDialog() == DialogResult.Cancel)
             {
                 return;
@@ -169,7 +169,7 @@ namespace de.solleNix.paperCMD.Settings.UI
             DRValidationSetting dRValidationSetting;
             if ((setting = this.CurrentValidationSetting as BarcodeValidationSetting) != null)
             {
-                FormBCValidation screen = new FormBCValidation(setting);
+                using FormBCValidation screen = new FormBCValidation(setting);
                 if (screen.ShowDialog() != DialogResult.Cancel)
                 {
                     this.UpdateSetting(screen.ValidationSetting);
@@ -177,7 +177,7 @@ namespace de.solleNix.paperCMD.Settings.UI
             }
             else if ((dRValidationSetting = this.CurrentValidationSetting as DRValidationSetting) != null)
             {
-                FormDRValidation formDRValidation = new FormDRValidation(dRValidationSetting);
+                using FormDRValidation formDRValidation = new FormDRValidation(dRValidationSetting);
                 if (formDRValidation.ShowDialog() != DialogResult.Cancel)
                 {
                     this.UpdateSetting(formDRValidation.ValidationSetting);

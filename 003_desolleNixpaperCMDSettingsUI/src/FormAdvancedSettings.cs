@@ -84,10 +84,12 @@ namespace de.solleNix.paperCMD.Settings.UI
 		#region Methods
 		/// <summary>
 		/// Writes the dialog's choices into the settings object passed to the constructor. It runs
-		/// only from OK, so Cancel leaves that object unchanged.
+		/// only from OK, so Cancel leaves that object unchanged; without such an object there is
+		/// nothing to write.
 		/// </summary>
 		private void AssignSettings()
 		{
+			if (this.currentProgramSettings == null) return;
 			this.externalSystemSmtpServer.ApplyEdits();
 			this.externalSystemProfileServer.ApplyEdits();
 			this.externalSystemKIServer.ApplyEdits();

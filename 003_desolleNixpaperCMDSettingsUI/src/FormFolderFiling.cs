@@ -46,7 +46,7 @@ namespace de.solleNix.paperCMD.Settings.UI {
 
         private void ButtonEditFilingDestination_Click(object sender, EventArgs e) {
             // The browser opens at the currently stored folder.
-            FolderBrowserDialog folderDialog = new FolderBrowserDialog() {
+            using FolderBrowserDialog folderDialog = new FolderBrowserDialog() {
                 SelectedPath = destination.Folder
             };
             if (folderDialog.ShowDialog() == DialogResult.OK) {

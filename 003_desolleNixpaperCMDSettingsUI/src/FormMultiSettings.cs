@@ -126,7 +126,7 @@ namespace de.solleNix.paperCMD.Settings.UI
         /// </summary>
         private void LoadSettingButton_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofD = new OpenFileDialog();
+            using OpenFileDialog ofD = new OpenFileDialog();
             ofD.AddExtension = true;
             ofD.Filter = "XML Dateien | *.xml";
             ofD.DefaultExt = ".xml";
@@ -224,7 +224,7 @@ namespace de.solleNix.paperCMD.Settings.UI
             if (multiSetting != null)
             {
                 ServiceSettings currentSetting = multiSetting.Value.Settings;
-                FormSetupPaperCMD windowSetup = new FormSetupPaperCMD(currentSetting, multiSetting.Display, showActiveFormControl: true);
+                using FormSetupPaperCMD windowSetup = new FormSetupPaperCMD(currentSetting, multiSetting.Display, showActiveFormControl: true);
                 if (windowSetup.ShowDialog() == DialogResult.OK)
                 {
                     // The dialog edits currentSetting in place, so on OK the same object is
@@ -272,6 +272,8 @@ namespace de.solleNix.paperCMD.Settings.UI
                     // entry is still removed from the list.
                     bindingMultiServiceSettings.Remove(multiSetting);
                     multiServiceSettings.Settings.Remove(multiSetting.Value);
+
+                    EnableDisableButtonsBasedOnSettings();
                 }
             }
         }

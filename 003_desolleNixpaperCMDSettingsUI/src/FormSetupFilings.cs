@@ -82,6 +82,7 @@ namespace de.solleNix.paperCMD.Settings.UI
                     return;
             }
             DialogResult dr = form.ShowDialog();
+            form.Dispose();
             if (dr == DialogResult.Cancel)
             {
                 // Only Cancel counts as abandoned and is reported back to the FilingControl. Any
@@ -155,18 +156,15 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         private void ButtonAdd_MouseDown(object sender, MouseEventArgs e)
         {
-            // Converts the click position from button coordinates through the form location.
-            // Example: a click at (5,5) on a button at (10,300) in a form at (200,100) gives
-            // (215,405).
-            Point p = e.Location;
-            p.Offset(this.buttonAdd.Location);
-            p.Offset(this.Location);
+            // Converts the click position from button coordinates to screen coordinates, so the
+            // menu opens where the button was clicked.
+            Point p = this.buttonAdd.PointToScreen(e.Location);
             this.contextMenuStripFilingType.Show(p);
         }
 
         private void OrdnerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormAbstractFiling form = new FormFolderFiling(new de.solleNix.paperCMD.IO.Filings.Folder.FolderFiling(), this.ocrLanguages, this.signingSettings, this.filings);
+            using FormAbstractFiling form = new FormFolderFiling(new de.solleNix.paperCMD.IO.Filings.Folder.FolderFiling(), this.ocrLanguages, this.signingSettings, this.filings);
             DialogResult dr = form.ShowDialog();
             if (dr == DialogResult.OK)
             {
@@ -191,7 +189,7 @@ namespace de.solleNix.paperCMD.Settings.UI
         private void EmailToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            FormAbstractFiling form = new FormEmailFiling(null, this.externalSystems.OfType<IO.Filings.Email.SmtpServerSetting>().ToList(), this.ocrLanguages, this.signingSettings, this.filings);
+            using FormAbstractFiling form = new FormEmailFiling(null, this.externalSystems.OfType<IO.Filings.Email.SmtpServerSetting>().ToList(), this.ocrLanguages, this.signingSettings, this.filings);
             DialogResult dr = form.ShowDialog();
             if (dr == DialogResult.OK)
             {
@@ -206,7 +204,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         private void PROFILEToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormAbstractFiling form = new FormProFileFiling(null, this.externalSystems.OfType<de.solleNix.paperCMD.IO.Filings.ProFile.ProFileServerSetting>().ToList(), this.ocrLanguages, this.signingSettings, this.filings);
+            using FormAbstractFiling form = new FormProFileFiling(null, this.externalSystems.OfType<de.solleNix.paperCMD.IO.Filings.ProFile.ProFileServerSetting>().ToList(), this.ocrLanguages, this.signingSettings, this.filings);
             DialogResult dr = form.ShowDialog();
             if (dr == DialogResult.OK)
             {
@@ -263,7 +261,6 @@ namespace de.solleNix.paperCMD.Settings.UI
             // Resuming may raise Layout again. The unchanged-value checks above keep a repeated
             // pass from moving anything.
             panelFilings.ResumeLayout(true);
-            Application.DoEvents();
         }
 
         private void ButtonOK_Click(object sender, EventArgs e)
@@ -293,7 +290,6 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         private void FormSetupFilings_ResizeEnd(object sender, EventArgs e)
         {
-            this.Text = this.Width.ToString();
         }
     }
 }

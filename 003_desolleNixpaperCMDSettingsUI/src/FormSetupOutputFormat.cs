@@ -28,11 +28,10 @@ namespace de.solleNix.paperCMD.Settings.UI
 
             // An unknown or null selectedFormat falls back to DateTimeFormat.Empty and clears the
             // combo selection.
+            // It is set here too, because the combo may show that format already, and selecting it
+            // again raises no change event.
             DateTimeFormat dtf = this.DateTimeFormats.Find(f => f.Format == selectedFormat);
-            if (dtf == null)
-            {
-                this.SelectedDateTimeFormat = DateTimeFormat.Empty;
-            }
+            this.SelectedDateTimeFormat = dtf ?? DateTimeFormat.Empty;
             this.formatComboBox.SelectedItem = dtf;
         }
 
@@ -79,7 +78,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         private void addFormatButton_Click(object sender, EventArgs e)
         {
-            FormAddNewOutputFormat addNewFormatForm = new FormAddNewOutputFormat();
+            using FormAddNewOutputFormat addNewFormatForm = new FormAddNewOutputFormat();
             DialogResult result = addNewFormatForm.ShowDialog();
             if (result == DialogResult.OK)
             {

@@ -20,6 +20,10 @@ namespace de.solleNix.paperCMD.Settings.UI
 		/// </summary>
 		private static readonly string serviceName = "paperCMD Service";
 		/// <summary>
+		/// How long a start may take before it counts as failed.
+		/// </summary>
+		private static readonly TimeSpan startTimeout = TimeSpan.FromSeconds(30);
+		/// <summary>
 		/// Never throws. Every outcome, including failures, is reported through RestartResult.
 		/// </summary>
 		public static RestartResult RestartService()
@@ -56,9 +60,9 @@ namespace de.solleNix.paperCMD.Settings.UI
 					// Also reached when the service was not running, so this call can start a
 					// stopped service. It throws if the service is in a pending state.
 					serviceController.Start();
-					// WaitForStatus has no timeout here, so this call blocks until the service
-					// reaches Running.
-					serviceController.WaitForStatus(ServiceControllerStatus.Running);
+					// A service that does not reach Running in time, e.g. one that fails while
+					// starting, makes WaitForStatus throw, which is reported as Error.
+					serviceController.WaitForStatus(ServiceControllerStatus.Running, startTimeout);
 					return RestartResult.Restarted;
 				}
 				catch (Exception e)
@@ -122,7 +126,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 				try
 				{
 					serviceController.Start();
-					serviceController.WaitForStatus(ServiceControllerStatus.Running);
+					serviceController.WaitForStatus(ServiceControllerStatus.Running, startTimeout);
 				}
 				catch (Exception ex)
 				{

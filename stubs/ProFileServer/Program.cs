@@ -68,8 +68,7 @@ namespace ProFileServer
 			}
 			else if (req.HttpMethod == "POST" && route == "objects/Document")
 			{
-				// The client ends every value with a comma, which the serializer refuses: drop those before '}'.
-				string body = Regex.Replace(new StreamReader(req.InputStream, Encoding.UTF8).ReadToEnd(), @",(\s*[}\]])", "$1");
+				string body = new StreamReader(req.InputStream, Encoding.UTF8).ReadToEnd();
 				string id = (Directory.GetDirectories(store).Length + 1).ToString();
 				Directory.CreateDirectory(Path.Combine(store, id));
 				File.WriteAllText(Path.Combine(store, id, "values.json"), json.Serialize(((Dictionary<string, object>)json.DeserializeObject(body))["Values"]));

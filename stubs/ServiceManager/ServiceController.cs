@@ -45,8 +45,18 @@ public class ServiceController : IDisposable
 
 	public void WaitForStatus(ServiceControllerStatus desiredStatus)
 	{
+		WaitForStatus(desiredStatus, TimeSpan.MaxValue);
+	}
+
+	public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
+	{
+		DateTime start = DateTime.UtcNow;
 		while (Status != desiredStatus)
+		{
+			if (DateTime.UtcNow - start > timeout)
+				throw new System.ServiceProcess.TimeoutException($"Service {ServiceName} did not reach {desiredStatus}.");
 			Thread.Sleep(100);
+		}
 	}
 
 	public void Dispose()

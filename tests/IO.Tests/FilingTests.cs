@@ -28,10 +28,31 @@ public class TestItem : IFilingItem
 	public string DocumentReferenceOcrResult { get; set; }
 	public string BarcodeResult { get; set; }
 	public string BaseName { get; }
-	public Stream DocumentStream { get; }
+	public Stream DocumentStream { get; set; }
 	public string FullText { get; }
 	public FileType FileType { get; }
 	public de.solleNix.paperCMD.Common.IBaseNamingSetting BaseNamingSetting { get; set; }
+}
+
+/// <summary>
+/// A forward-only stream, as a network or pipe gives: it cannot seek or tell its position. One that
+/// breaks throws an IOException once, after its first bytes.
+/// </summary>
+class ForwardOnlyStream : MemoryStream
+{
+	bool breaks;
+	public ForwardOnlyStream(string content, bool breaks = false) : base(Encoding.UTF8.GetBytes(content)) => this.breaks = breaks;
+	public override bool CanSeek => false;
+	public override long Position { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+	public override int Read(byte[] buffer, int offset, int count)
+	{
+		if (breaks && base.Position > 0)
+		{
+			breaks = false;
+			throw new IOException("connection lost");
+		}
+		return base.Read(buffer, offset, Math.Min(count, 2));
+	}
 }
 
 public class FilingTests
@@ -58,6 +79,11 @@ public class FilingTests
 		Assert.Equal("full text", File.ReadAllText(Path.Combine(folder, "Doc(1).txt")));
 		Assert.True(File.Exists(Path.Combine(folder, "Scan.tif")));
 		Assert.False(new FolderFilingDestination { Folder = Path.Combine(folder, "missing") }.Save(new TestItem("Doc", FileType.PDF_A_1a, "x"), false));
+		// A forward-only stream is copied; a copy that breaks off is a failure, not a name clash.
+		Assert.True(filing.Destination.Save(new TestItem("Pipe", FileType.PDF_A_1a, "") { DocumentStream = new ForwardOnlyStream("piped") }, false));
+		Assert.Equal("piped", File.ReadAllText(Path.Combine(folder, "Pipe.pdf")));
+		Assert.False(filing.Destination.Save(new TestItem("Broken", FileType.PDF_A_1a, "") { DocumentStream = new ForwardOnlyStream("broken", breaks: true) }, false));
+		Assert.Empty(Directory.GetFiles(folder, "Broken*"));
 	}
 
 	[Fact]
@@ -76,14 +102,16 @@ public class FilingTests
 
 				Assert.True(destination.Save(new TestItem("Invoice", FileType.PDF_A_1a, "pdf"), false));
 				Assert.True(destination.Save(new TestItem("Scan", FileType.Tiff, "tif", "the text"), false));
+				Assert.True(destination.Save(new TestItem("Pipe", FileType.PDF_A_1a, "") { DocumentStream = new ForwardOnlyStream("piped") }, false));
 
-				string[] mails = Directory.GetFiles(Path.Combine(mailDir, "box", "new")).Select(File.ReadAllText).OrderBy(m => m.Contains("Scan.tif")).ToArray();
-				Assert.Equal(2, mails.Length);
+				string[] mails = Directory.GetFiles(Path.Combine(mailDir, "box", "new")).Select(File.ReadAllText).OrderBy(m => m.Contains("Pipe.pdf")).ThenBy(m => m.Contains("Scan.tif")).ToArray();
+				Assert.Equal(3, mails.Length);
 				Assert.Contains("a@example.org, b@example.org", mails[0]);
 				Assert.Contains("Invoice.pdf", mails[0]);
 				Assert.DoesNotContain("Invoice.txt", mails[0]);
 				Assert.Contains("Scan.txt", mails[1]);
 				Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("the text")), mails[1]);
+				Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("piped")), mails[2]);
 
 				destination.SmtpServerSetting = new ProFileServerSetting();
 				Assert.False(destination.Save(new TestItem("Invoice", FileType.PDF_A_1a, "pdf"), false));

@@ -108,6 +108,7 @@ public class ProFileTests
 			List<Field> fields = Wrapper(server).FetchDocumentFieldsOnly();
 			Assert.Equal(new[] { "Titel", "Dokumentart" }, fields.Select(f => f.Name));
 			Assert.Empty(fields[1].ValueList);
+			Assert.Empty(Wrapper(server).FetchDocumentFieldsOnly("/document/docType/invoice/archived"));
 		}
 	}
 

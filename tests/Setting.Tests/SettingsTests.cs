@@ -98,12 +98,13 @@ public class SettingsTests : IDisposable
 	}
 
 	[Fact]
-	public void LoadRefusesMissingAndEmptyFiles()
+	public void LoadRefusesMissingAndEmptyFilesAndSaveAMissingFolder()
 	{
 		string file = Path.Combine(temp, "leer.xml");
 		Assert.Throws<FileNotFoundException>(() => SettingsIO.Load<ServiceSettings>(file));
 		File.WriteAllText(file, " ");
 		Assert.Throws<ArgumentException>(() => SettingsIO.Load<ServiceSettings>(file));
+		Assert.Throws<DirectoryNotFoundException>(() => new ServiceSettings().Save(Path.Combine(temp, "fehlt")));
 	}
 
 	[Fact]

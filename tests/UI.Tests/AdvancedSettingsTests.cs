@@ -43,6 +43,8 @@ public class AdvancedSettingsTests
 		Assert.Same(old, settings.ProfileServerSettings.Single());
 		Assert.Equal("neu", old.Tenant);
 		Assert.True(settings.DeskewImage && settings.DeleteBlankPage);
+		// Without settings, OK only closes the dialog.
+		Ui.Call(new FormAdvancedSettings(null), "ButtonOk_Click");
 	}
 
 	[Theory]

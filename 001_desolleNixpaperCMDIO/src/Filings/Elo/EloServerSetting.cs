@@ -60,13 +60,13 @@ namespace de.solleNix.paperCMD.IO.Filings.Elo
 
         public override int GetHashCode()
         {
-            // Both properties must be non-null before hashing. For part hashes a and u the result
-            // is (13 * 7 + a) * 7 + u = 637 + 7a + u, wrapping on overflow instead of throwing.
+            // A null property counts as 0. For part hashes a and u the result is
+            // (13 * 7 + a) * 7 + u = 637 + 7a + u, wrapping on overflow instead of throwing.
             unchecked
             {
                 var hashCode = 13;
-                hashCode = (hashCode * 7) + ArchiveName.GetHashCode();
-                hashCode = (hashCode * 7) + Username.GetHashCode();
+                hashCode = (hashCode * 7) + (ArchiveName != null ? ArchiveName.GetHashCode() : 0);
+                hashCode = (hashCode * 7) + (Username != null ? Username.GetHashCode() : 0);
                 return hashCode;
             }
         }

@@ -254,6 +254,7 @@ namespace de.solleNix.paperCMD.IO.Filings.Email
             catch (Exception x)
             {
                 logger.Error(x);
+                this.Exception = x;
                 return false;
             }
         }
@@ -274,11 +275,7 @@ namespace de.solleNix.paperCMD.IO.Filings.Email
 
         private IEmailDocument AddAttachments(IEmailDocument mailDocument, IFilingItem filingItem)
         {
-            MemoryStream ms = new MemoryStream();
-            // This copy reads the stream to its end before the attachment is built.
-            // GetStreamAsByteArray then has to rewind it, which fails for a non-seekable stream.
-            filingItem.DocumentStream.CopyTo(ms);
-
+            // The document stream is read once, by GetStreamAsByteArray.
             IEmailAttachment documentAttachment = new EmailAttachment(GetStreamAsByteArray(filingItem.DocumentStream))
             {
                 FileName = filingItem.BaseName + GetExtension(filingItem.FileType)
@@ -301,8 +298,8 @@ namespace de.solleNix.paperCMD.IO.Filings.Email
         }
 
         /// <summary>
-        /// Returns the whole stream from its start. A non-seekable stream that has already been
-        /// read from throws, because its beginning cannot be reached again.
+        /// Returns the whole stream from its start. A non-seekable stream cannot be rewound or tell
+        /// its position, so it is read from where it stands.
         /// </summary>
         private byte[] GetStreamAsByteArray(Stream documentStream)
         {
@@ -314,10 +311,6 @@ namespace de.solleNix.paperCMD.IO.Filings.Email
             if (documentStream.CanSeek)
             {
                 documentStream.Seek(0, SeekOrigin.Begin);
-            }
-            else if (documentStream.Position > 0)
-            {
-                throw new ArgumentException("Stream is not seekable and position is greater than 0.", "documentStream");
             }
 
             MemoryStream ms = new MemoryStream();

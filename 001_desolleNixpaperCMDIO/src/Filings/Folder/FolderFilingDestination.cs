@@ -86,16 +86,11 @@ namespace de.solleNix.paperCMD.IO.Filings.Folder
             }
 
             // The stream is rewound so that it can be saved again after an earlier read. A
-            // non-seekable stream that has already been read from cannot be copied whole, so the
-            // save fails.
+            // non-seekable stream cannot be rewound or tell its position, so it is copied from
+            // where it stands.
             if (imageStream.CanSeek)
             {
                 imageStream.Seek(0, SeekOrigin.Begin);
-            }
-            else if (imageStream.Position > 0)
-            {
-                logger.Trace("imageStream.Position > 0");
-                return false;
             }
 
             string filenameWithoutExtension = Path.GetFileNameWithoutExtension(fileName);
@@ -103,6 +98,7 @@ namespace de.solleNix.paperCMD.IO.Filings.Folder
             int copyCounter = 0;
             while (true)
             {
+                bool created = false;
                 try
                 {
                     // CreateNew throws if the file already exists. That exception is what drives
@@ -112,18 +108,21 @@ namespace de.solleNix.paperCMD.IO.Filings.Folder
                                                                 FileAccess.Write,
                                                                 FileShare.None))
                     {
+                        created = true;
                         imageStream.CopyTo(destFile);
                         return true;
                     }
                 }
                 catch (IOException ioe)
                 {
-                    // An IOException while the target file does not exist is a real write error
-                    // rather than a name clash, so the method stops instead of trying the next
-                    // name.
-                    if (!File.Exists(Path.Combine(Folder, fileName))) //is not a exists exception
+                    // An IOException after this method created the file, or while the target file
+                    // does not exist, is a real write error rather than a name clash, so the
+                    // method stops instead of trying the next name. Its partial file is removed.
+                    if (created || !File.Exists(Path.Combine(Folder, fileName))) //is not a exists exception
                     {
                         logger.Error("Error writing to Folder: {0}", this.Folder);
+                        if (created)
+                            File.Delete(Path.Combine(Folder, fileName));
                         return false;
                     }
                     copyCounter++;
@@ -166,6 +165,7 @@ namespace de.solleNix.paperCMD.IO.Filings.Folder
             int copyCounter = 0;
             while (true)
             {
+                bool created = false;
                 try
                 {
                     using (FileStream destFile = new FileStream(Path.Combine(Folder, fileName),
@@ -174,15 +174,18 @@ namespace de.solleNix.paperCMD.IO.Filings.Folder
                                                                 FileShare.None))
                     using (StreamWriter sw = new StreamWriter(destFile))
                     {
+                        created = true;
                         sw.Write(fullText);
                         return true;
                     }
                 }
                 catch (IOException ioe)
                 {
-                    if (!File.Exists(Path.Combine(Folder, fileName))) //is not a exists exception
+                    if (created || !File.Exists(Path.Combine(Folder, fileName))) //is not a exists exception
                     {
                         logger.Error("Error writing to Folder: {0}", this.Folder);
+                        if (created)
+                            File.Delete(Path.Combine(Folder, fileName));
                         return false;
                     }
                     copyCounter++;

@@ -50,7 +50,7 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 			// Any type other than Tiff is sent as PDF, which matches GetExtension.
 			string mimeType = "application/pdf";
 			if (filingItem.FileType == FileType.Tiff)
-				mimeType = "application/tif";
+				mimeType = "image/tiff";
 
 			string extension = GetExtension(filingItem.FileType);
 			try
@@ -133,12 +133,10 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 			if (imageStream == null)
 				throw new ArgumentNullException("imageStream");
 
-			// A non-seekable stream that has already advanced cannot be rewound, and copying it
-			// would lose the leading bytes.
+			// A non-seekable stream cannot be rewound or tell its position, so it is copied from
+			// where it stands.
 			if (imageStream.CanSeek)
 				imageStream.Seek(0, SeekOrigin.Begin);
-			else if (imageStream.Position > 0)
-				return string.Empty;
 
 			string tempDir = Path.Combine(Path.GetTempPath(), "paperCMD");
 			Directory.CreateDirectory(tempDir);
@@ -147,19 +145,28 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 			string extension = Path.GetExtension(fileName);
 			int i = 0;
 			while (true)
+			{
+				bool created = false;
 				try
 				{
 					logger.Trace("Trying to temporary save document to: {0}", fileName);
 					// CreateNew throws IOException when the name is taken, and that drives the
-					// retry. Any other IOException also counts as an attempt.
+					// retry. Any other IOException before the file exists also counts as an attempt;
+					// one while copying ends the save, and the partial file is removed.
 					using (FileStream fs = new FileStream(Path.Combine(tempDir, fileName), FileMode.CreateNew, FileAccess.Write))
 					{
+						created = true;
 						imageStream.CopyTo(fs);
 						return Path.Combine(tempDir, fileName);
 					}
 				}
 				catch (IOException)
 				{
+					if (created)
+					{
+						File.Delete(Path.Combine(tempDir, fileName));
+						return string.Empty;
+					}
 					i++;
 					// Names run scan.pdf, scan(1).pdf, ... scan(99).pdf. After these 100 attempts
 					// the method gives up.
@@ -170,6 +177,7 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 						return string.Empty;
 					}
 				}
+			}
 		}
 
 		string GenerateJsonRequest(IFilingItem filingItem)
@@ -228,6 +236,9 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 			{
 				sb.Append("\"" + EscapeJson(f.Url) + "\": \"" + EscapeJson(f.Value) + "\",\n");
 			}
+			// JSON allows no comma after the last entry, so the last ",\n" is taken off.
+			if (fieldValues.Count > 0)
+				sb.Length -= 2;
 			sb.Append("}\n}");
 			return sb.ToString();
 		}

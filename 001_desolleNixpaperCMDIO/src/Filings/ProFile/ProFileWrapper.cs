@@ -114,8 +114,12 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
                 return result;
             }
 
-            // Unlike FetchFields, Data.Fields is not checked for null here, so a body with no
-            // field list throws.
+            // As in FetchFields, a body that parses but has no field list gives an empty result.
+            if (response.Data.Fields == null)
+            {
+                return result;
+            }
+
             foreach (var responseFields in response.Data.Fields)
             {
                 var field = new Field();
@@ -238,9 +242,13 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
                 foreach (var extraLink in characteristic.Links)
                 {
                     RestRequest request4 = new RestRequest(extraLink.Href);
-                    // The status and Data of this response are not checked, so a failed
-                    // extra-fields request throws out of the whole method.
+                    // A failed extra-fields request, or one without a field list, adds no fields.
                     var response4 = client.Get<FieldsResponse>(request4);
+                    if (response4.StatusCode != HttpStatusCode.OK || response4.Data == null || response4.Data.Fields == null)
+                    {
+                        logger.Error("ERROR fetching {0}: {1}", extraLink.Href, response4.StatusCode);
+                        continue;
+                    }
 
                     foreach (var f in response4.Data.Fields)
                     {
@@ -311,11 +319,10 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
                                 if (characteristicLink.Type == "fields")
                                 {
                                     characteristic.hasExtraFields = true;
-                                    // Every header link is copied, not only the "fields" ones, and
-                                    // the inner loop requests each of them as a field list. With
-                                    // several "fields" links the whole set is fetched once per
-                                    // such link.
-                                    characteristic.Links = new List<Link>(characteristicResponse.Header.Links);
+                                    // Only the "fields" links are copied, and the inner loop
+                                    // requests each of them once as a field list; the break below
+                                    // ends the outer loop after that.
+                                    characteristic.Links = new List<Link>(characteristicResponse.Header.Links.Where(l => l.Type == "fields"));
 
                                     foreach (var link in characteristic.Links)
                                     {
@@ -323,7 +330,7 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 
                                         var response4 = client.Get<FieldsResponse>(request4);
 
-                                        if (response4.StatusCode == HttpStatusCode.OK)
+                                        if (response4.StatusCode == HttpStatusCode.OK && response4.Data != null && response4.Data.Fields != null)
                                         {
                                             foreach (var f in response4.Data.Fields)
                                             {
@@ -336,6 +343,7 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
                                             }
                                         }
                                     }
+                                    break;
                                 }
                             }
                         }
@@ -372,7 +380,7 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
         /// <summary>
         /// Like FetchDocumentFieldsOnly, but a reference field that carries a characteristics link
         /// also gets its ValueList filled through xFetchCharacteristics. That costs one extra
-        /// request per matching link, so it can run more than once for the same field.
+        /// request for each such writable field.
         /// </summary>
         public List<Field> FetchFields(string urlName)
         {
@@ -434,11 +442,13 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
                     if (responseFields.Header.Links != null)
                         foreach (var link in responseFields.Header.Links)
                         {
-                            if (responseFields.Header.ReferenceField && "characteristics" == link.Type)
+                            if (responseFields.Header.ReferenceField && !responseFields.Header.ReadOnly && "characteristics" == link.Type)
                             {
-                                // This is called before the read-only check below, so read-only
-                                // reference fields are fetched too and then discarded.
+                                // xFetchCharacteristics reads the characteristics by the field's
+                                // path, so they are fetched once, and not for a read-only field,
+                                // which the check below discards.
                                 xFetchCharacteristics(field);
+                                break;
                             }
                         }
                 }
