@@ -37,7 +37,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         /// <summary>
         /// Adds a label and a value box; a reference field gets a list of its characteristics,
-        /// whose urlName is the value.
+        /// whose UrlName is the value.
         /// </summary>
         private void AddRow(string url, string name, List<Characteristic> characteristics, string value)
         {
@@ -49,7 +49,7 @@ namespace de.solleNix.paperCMD.Settings.UI
             {
                 ComboBox comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
                 comboBox.Items.AddRange(characteristics.ToArray());
-                comboBox.SelectedItem = characteristics.FirstOrDefault(c => c.urlName == value);
+                comboBox.SelectedItem = characteristics.FirstOrDefault(c => c.UrlName == value);
                 valueControl = comboBox;
             }
             valueControl.Location = new Point(180, top);
@@ -63,7 +63,7 @@ namespace de.solleNix.paperCMD.Settings.UI
             return fieldsPanel.Controls.Cast<Control>()
                 .Where(c => c.Tag is ProFileFieldSetting)
                 .Select(c => new ProFileFieldSetting(((ProFileFieldSetting)c.Tag).Url,
-                    c is ComboBox comboBox ? (comboBox.SelectedItem as Characteristic)?.urlName ?? string.Empty : c.Text,
+                    c is ComboBox comboBox ? (comboBox.SelectedItem as Characteristic)?.UrlName ?? string.Empty : c.Text,
                     ((ProFileFieldSetting)c.Tag).Name))
                 .ToList();
         }

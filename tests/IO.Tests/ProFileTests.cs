@@ -95,7 +95,7 @@ public class ProFileTests
 		{
 			List<Field> fields = Wrapper(server).FetchDocumentFields();
 			Assert.Equal(new[] { "/document/title", "/document/docType" }, fields.Select(f => f.UrlName));
-			Assert.Equal(new[] { "Rechnung", "Brief" }, fields[1].ValueList.Select(c => c.name));
+			Assert.Equal(new[] { "Rechnung", "Brief" }, fields[1].ValueList.Select(c => c.Name));
 			Assert.Equal("Rechnungsnummer", Assert.Single(fields[1].ValueList[0].Fields).Name);
 		}
 	}
@@ -119,7 +119,7 @@ public class ProFileTests
 		{
 			ProFileWrapper wrapper = Wrapper(server);
 			List<Characteristic> characteristics = wrapper.FetchCharacteristics(wrapper.FetchDocumentFieldsOnly()[1]);
-			Assert.Equal(new[] { true, false }, characteristics.Select(c => c.hasExtraFields));
+			Assert.Equal(new[] { true, false }, characteristics.Select(c => c.HasExtraFields));
 			Assert.Equal("/document/invoiceNumber", Assert.Single(characteristics[0].Fields).UrlName);
 		}
 	}

@@ -13,9 +13,9 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 		List<Link> _links = new List<Link>();
 		List<Field> _fields = new List<Field>();
 
-		public string name { get => _name; set => _name = value; }
-		public string urlName { get => _urlName; set => _urlName = value; }
-		public bool hasExtraFields { get => _hasExtraFields; set => _hasExtraFields = value; }
+		public string Name { get => _name; set => _name = value; }
+		public string UrlName { get => _urlName; set => _urlName = value; }
+		public bool HasExtraFields { get => _hasExtraFields; set => _hasExtraFields = value; }
 		public List<Link> Links { get => _links; set => _links = value; }
 		public List<Field> Fields { get => _fields; set => _fields = value; }
 
@@ -24,7 +24,7 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 		/// </summary>
 		public override string ToString()
 		{
-			return this.name;
+			return this.Name;
 		}
 	}
 }

@@ -22,9 +22,9 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 	{
 		private static Logger logger = LogManager.GetCurrentClassLogger();
 
-		ProFileServerSetting _filingServerSetting;
+		ProFileServerSetting _proFileServerSetting;
 
-		public ProFileServerSetting ProFileServerSetting { get => _filingServerSetting; set => _filingServerSetting = value; }
+		public ProFileServerSetting ProFileServerSetting { get => _proFileServerSetting; set => _proFileServerSetting = value; }
 
 		ProFileSetting _proFileSetting = new ProFileSetting();
 

@@ -175,7 +175,7 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
                 {
                     foreach (var c in f.ValueList)
                     {
-                        logger.Debug(String.Format("\t\t- {0} has extra fields? {1}", c.name, c.hasExtraFields));
+                        logger.Debug(String.Format("\t\t- {0} has extra fields? {1}", c.Name, c.HasExtraFields));
                     }
                 }
             }
@@ -212,45 +212,45 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
         /// </summary>
         List<Characteristic> FetchCharacteristics(Link link)
         {
-            RestRequest request3 = new RestRequest(link.Href);
-            var response3 = client.Get<CharacteristicsResponse>(request3);
+            RestRequest request = new RestRequest(link.Href);
+            var response = client.Get<CharacteristicsResponse>(request);
 
-            if (response3.StatusCode != HttpStatusCode.OK)
+            if (response.StatusCode != HttpStatusCode.OK)
             {
-                logger.Error("ERROR fetching {0}: {1}", request3.Resource, response3.StatusCode);
+                logger.Error("ERROR fetching {0}: {1}", request.Resource, response.StatusCode);
                 return new List<Characteristic>();
             }
-            if (response3.Data == null)
+            if (response.Data == null)
             {
-                logger.Warn("No parseable data returned from {0}: {1}", link.Href, response3.Content);
+                logger.Warn("No parseable data returned from {0}: {1}", link.Href, response.Content);
                 return new List<Characteristic>();
             }
 
             var result = new List<Characteristic>();
             // Characteristics without a header or without links are dropped silently and do not
             // appear in the result.
-            foreach (var characteristicResponse in response3.Data.Characteristics.Where(c => c.Header != null && c.Header.Links != null))
+            foreach (var characteristicResponse in response.Data.Characteristics.Where(c => c.Header != null && c.Header.Links != null))
             {
                 var characteristic = new Characteristic();
-                characteristic.name = characteristicResponse.FriendlyName;
-                characteristic.urlName = characteristicResponse.Name;
+                characteristic.Name = characteristicResponse.FriendlyName;
+                characteristic.UrlName = characteristicResponse.Name;
                 characteristic.Links = new List<Link>(characteristicResponse.Header.Links.Where(l => l.Type == "fields"));
-                // hasExtraFields means at least one "fields" link exists, even if loading that
+                // HasExtraFields means at least one "fields" link exists, even if loading that
                 // link later returns no fields.
-                characteristic.hasExtraFields = characteristic.Links.Count > 0;
+                characteristic.HasExtraFields = characteristic.Links.Count > 0;
 
                 foreach (var extraLink in characteristic.Links)
                 {
-                    RestRequest request4 = new RestRequest(extraLink.Href);
+                    RestRequest fieldsRequest = new RestRequest(extraLink.Href);
                     // A failed extra-fields request, or one without a field list, adds no fields.
-                    var response4 = client.Get<FieldsResponse>(request4);
-                    if (response4.StatusCode != HttpStatusCode.OK || response4.Data == null || response4.Data.Fields == null)
+                    var fieldsResponse = client.Get<FieldsResponse>(fieldsRequest);
+                    if (fieldsResponse.StatusCode != HttpStatusCode.OK || fieldsResponse.Data == null || fieldsResponse.Data.Fields == null)
                     {
-                        logger.Error("ERROR fetching {0}: {1}", extraLink.Href, response4.StatusCode);
+                        logger.Error("ERROR fetching {0}: {1}", extraLink.Href, fieldsResponse.StatusCode);
                         continue;
                     }
 
-                    foreach (var f in response4.Data.Fields)
+                    foreach (var f in fieldsResponse.Data.Fields)
                     {
                         var field = new Field();
                         field.Name = f.FriendlyName;
@@ -285,7 +285,7 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
         /// Appends the characteristics found under field.UrlName to field.ValueList and returns
         /// nothing. ValueList must already exist, because Add is called on it directly.
         /// </summary>
-        public void xFetchCharacteristics(Field field)
+        public void FetchValueList(Field field)
         {
             var baseUrl = String.Format("/procad/profile/api/{0}/", Tenant);
 
@@ -297,8 +297,6 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 
             if (response.StatusCode == HttpStatusCode.OK)
             {
-                var content = response.Content;
-
                 if (response.Data != null)
                 {
                     foreach (var characteristicResponse in response.Data.Characteristics)
@@ -306,8 +304,8 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
                         logger.Debug("\tField Characterisic: {0}", characteristicResponse.FriendlyName);
 
                         var characteristic = new Characteristic();
-                        characteristic.name = characteristicResponse.FriendlyName;
-                        characteristic.urlName = characteristicResponse.Name;
+                        characteristic.Name = characteristicResponse.FriendlyName;
+                        characteristic.UrlName = characteristicResponse.Name;
                         if (characteristicResponse.Header != null && characteristicResponse.Header.Links != null)
                         {
                             logger.Debug("\tcharacteristicResponse.Header: {0}", characteristicResponse.Header);
@@ -318,7 +316,7 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
                                 logger.Debug("\tcharacteristicLink.Type: {0}", characteristicLink.Type);
                                 if (characteristicLink.Type == "fields")
                                 {
-                                    characteristic.hasExtraFields = true;
+                                    characteristic.HasExtraFields = true;
                                     // Only the "fields" links are copied, and the inner loop
                                     // requests each of them once as a field list; the break below
                                     // ends the outer loop after that.
@@ -326,20 +324,20 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 
                                     foreach (var link in characteristic.Links)
                                     {
-                                        RestRequest request4 = new RestRequest(link.Href);
+                                        RestRequest fieldsRequest = new RestRequest(link.Href);
 
-                                        var response4 = client.Get<FieldsResponse>(request4);
+                                        var fieldsResponse = client.Get<FieldsResponse>(fieldsRequest);
 
-                                        if (response4.StatusCode == HttpStatusCode.OK && response4.Data != null && response4.Data.Fields != null)
+                                        if (fieldsResponse.StatusCode == HttpStatusCode.OK && fieldsResponse.Data != null && fieldsResponse.Data.Fields != null)
                                         {
-                                            foreach (var f in response4.Data.Fields)
+                                            foreach (var f in fieldsResponse.Data.Fields)
                                             {
-                                                var field2 = new Field();
-                                                field2.Name = f.FriendlyName;
-                                                field2.UrlName = f.Name;
-                                                field2.ValueType = f.ValueType;
+                                                var extraField = new Field();
+                                                extraField.Name = f.FriendlyName;
+                                                extraField.UrlName = f.Name;
+                                                extraField.ValueType = f.ValueType;
 
-                                                characteristic.Fields.Add(field2);
+                                                characteristic.Fields.Add(extraField);
                                             }
                                         }
                                     }
@@ -357,7 +355,7 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
                 }
                 else
                 {
-                    logger.Debug("response3.Data is null");
+                    logger.Debug("response.Data is null");
                 }
             }
             else
@@ -379,7 +377,7 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
 
         /// <summary>
         /// Like FetchDocumentFieldsOnly, but a reference field that carries a characteristics link
-        /// also gets its ValueList filled through xFetchCharacteristics. That costs one extra
+        /// also gets its ValueList filled through FetchValueList. That costs one extra
         /// request for each such writable field.
         /// </summary>
         public List<Field> FetchFields(string urlName)
@@ -403,17 +401,17 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
                 logger.Error("ERROR fetching {0}: {1}", urlName, response.StatusCode);
                 return result;
             }
-            logger.Debug("response4.Data == null" + (response.Data == null).ToString());
+            logger.Debug("response.Data == null" + (response.Data == null).ToString());
             if (response.Data == null)
             {
                 logger.Warn("No parseable data returned from {0}: {1}", urlName, response.Content);
                 return result;
             }
 
-            logger.Debug("response4.ResponseStatus" + response.ResponseStatus);
-            logger.Debug("response4.StatusCode" + response.StatusCode);
-            logger.Debug("response4.StatusDescription" + response.StatusDescription);
-            logger.Debug("response4.Data.Fields == null" + (response.Data.Fields == null).ToString());
+            logger.Debug("response.ResponseStatus" + response.ResponseStatus);
+            logger.Debug("response.StatusCode" + response.StatusCode);
+            logger.Debug("response.StatusDescription" + response.StatusDescription);
+            logger.Debug("response.Data.Fields == null" + (response.Data.Fields == null).ToString());
             // A body that parses but has no field list gives an empty result, with no error
             // logged.
             if(response.Data.Fields == null)
@@ -444,10 +442,10 @@ namespace de.solleNix.paperCMD.IO.Filings.ProFile
                         {
                             if (responseFields.Header.ReferenceField && !responseFields.Header.ReadOnly && "characteristics" == link.Type)
                             {
-                                // xFetchCharacteristics reads the characteristics by the field's
+                                // FetchValueList reads the characteristics by the field's
                                 // path, so they are fetched once, and not for a read-only field,
                                 // which the check below discards.
-                                xFetchCharacteristics(field);
+                                FetchValueList(field);
                                 break;
                             }
                         }
