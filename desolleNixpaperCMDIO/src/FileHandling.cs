@@ -3,7 +3,7 @@ using NLog;
 namespace de.solleNix.paperCMD.IO
 {
 	/// <summary>
-	/// The is the top base class for all filetypes.
+	/// This is the top base class for all filetypes.
 	/// </summary>
 	public class FileHandling : IFileHandling
 	{

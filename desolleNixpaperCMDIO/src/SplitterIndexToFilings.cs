@@ -27,7 +27,7 @@ namespace de.solleNix.paperCMD.IO
 		List<string> filingNames = new List<string>();
 
 		/// <summary>
-		/// This is an hepler which may be used for serializing.
+		/// This is a helper which may be used for serializing.
 		/// <see cref="https://msdn.microsoft.com/de-de/library/system.xml.serialization.xmlserializer(v=vs.110).aspx"/>
 		/// </summary>
 		public List<string> FilingNames

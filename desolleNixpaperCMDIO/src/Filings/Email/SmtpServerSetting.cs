@@ -145,10 +145,10 @@ namespace de.solleNix.paperCMD.IO.Filings.Email
         /// </summary>
         public bool Equals(SmtpServerSetting other)
         {
-            if ((object)other == null)
+            if (other == null)
                 return false;
 
-            if (((object) this) == ((object) other))
+            if (this == other)
             {
                 return true;
             }
