@@ -145,7 +145,7 @@ namespace de.solleNix.paperCMD.Setting
 		{
 			try
 			{
-				AbstractSettings program = null;
+				AbstractSettings settings = null;
 				SettingPath = path;
 				string fileName = Path.Combine(path, Name);
 				logger.Debug($"fileName = {fileName} Exists: {File.Exists(fileName)}");
@@ -162,33 +162,33 @@ namespace de.solleNix.paperCMD.Setting
 						logger.Debug($"fileName = {fileName} Exists: {File.Exists(fileName)}");
 						if (File.Exists(fileName))
 						{
-							string programParameter = File.ReadAllText(fileName).Replace("ProgramSettings", "ServiceSettings");
-							program = serializer.Deserialize<AbstractSettings>(new XmlReaderSettings(), programParameter);
+							string xml = File.ReadAllText(fileName).Replace("ProgramSettings", "ServiceSettings");
+							settings = serializer.Deserialize<AbstractSettings>(new XmlReaderSettings(), xml);
 							// Save removes null marker colours and writes to SettingPath, which
 							// is set on the new object first.
-							program.SettingPath = path;
-							program.Save();
+							settings.SettingPath = path;
+							settings.Save();
 						}
 						else
 						{
-							program = CreateDefaultSetting();
+							settings = CreateDefaultSetting();
 						}
 					}
 					else
 					{
-						program = CreateDefaultSetting();
+						settings = CreateDefaultSetting();
 					}
 				}
 				else
 				{
-					string programParameter = File.ReadAllText(fileName);
-					program = serializer.Deserialize<AbstractSettings>(new XmlReaderSettings(), programParameter);
+					string xml = File.ReadAllText(fileName);
+					settings = serializer.Deserialize<AbstractSettings>(new XmlReaderSettings(), xml);
 				}
 				// The deserialized or default instance is a different object from this one, so its
 				// path is set here for later saves.
-				program.SettingPath = path;
-				PreProcessSettings(program);
-				return program;
+				settings.SettingPath = path;
+				PreProcessSettings(settings);
+				return settings;
 			}
 			catch (ReflectionTypeLoadException ex)
 			{

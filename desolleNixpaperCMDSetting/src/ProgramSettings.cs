@@ -97,8 +97,8 @@ namespace de.solleNix.paperCMD.Setting
 		/// </summary>
 		public void Save(string path)
 		{
-			string settingsParameter = serializer.Serialize(new XmlWriterSettings { Indent = true }, this);
-			File.WriteAllText(Path.Combine(path, Name), settingsParameter);
+			string xml = serializer.Serialize(new XmlWriterSettings { Indent = true }, this);
+			File.WriteAllText(Path.Combine(path, Name), xml);
 		}
 	}
 }

@@ -30,8 +30,8 @@ namespace de.solleNix.paperCMD.Setting
 		{
 			try
 			{
-				string settingsParameter = serializer.Serialize(new XmlWriterSettings { Indent = true }, this);
-				File.WriteAllText(Path.Combine(path, Name), settingsParameter);
+				string xml = serializer.Serialize(new XmlWriterSettings { Indent = true }, this);
+				File.WriteAllText(Path.Combine(path, Name), xml);
 			}
 			catch (Exception ex)
 			{
@@ -95,7 +95,7 @@ namespace de.solleNix.paperCMD.Setting
 				IsSpecialFiling = true
 			});
 			serviceSettings.LogLevel = string.IsNullOrEmpty(serviceSettings.LogLevel) ? "Debug" : serviceSettings.LogLevel;
-			// Saved immediately so the defaults persist; a failure here is ignored by Save.
+			// Saved immediately so the defaults persist; Save passes a failure on.
 			serviceSettings.Save(defaultFolder);
 			return serviceSettings;
 		}

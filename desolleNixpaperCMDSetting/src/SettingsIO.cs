@@ -144,7 +144,7 @@ namespace de.solleNix.paperCMD.Setting
             // ApplicationData folders it is not created on its own, though the filing folders
             // under it are.
             var appDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            var dateAppDir = Path.Combine(appDir, "paperCMD");
+            var defaultFolder = Path.Combine(appDir, "paperCMD");
 
             // Each level is created in turn, giving ApplicationData\solleNix\paperCMD.
             appDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
@@ -171,12 +171,12 @@ namespace de.solleNix.paperCMD.Setting
             Directory.CreateDirectory(importFolder);
 
 
-            var folder = Path.Combine(dateAppDir, "Not recognized");
+            var folder = Path.Combine(defaultFolder, "Not recognized");
             settings.NotRecognizedFilingSetting = "Not recognized";
             Directory.CreateDirectory(folder);
             settings.Filings.Add(new IO.Filings.Folder.FolderFiling() { FilingName = "Not recognized", Destination = new IO.Filings.Folder.FolderFilingDestination() { Folder = folder }, IsSpecialFiling = true });
 
-            folder = Path.Combine(dateAppDir, "Cache");
+            folder = Path.Combine(defaultFolder, "Cache");
             settings.LocalCacheFilingSetting = "Cache";
             Directory.CreateDirectory(folder);
             settings.Filings.Add(new IO.Filings.Folder.FolderFiling() { FilingName = "Cache", Destination = new IO.Filings.Folder.FolderFilingDestination() { Folder = folder }, IsSpecialFiling = true });
