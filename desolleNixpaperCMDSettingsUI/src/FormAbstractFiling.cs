@@ -83,7 +83,7 @@ namespace de.solleNix.paperCMD.Settings.UI
             // ANDs with the count, so NeedsSigning is false whenever the list is empty.
             checkBoxSign.Enabled = signingSettings.Count > 0;
 
-            AssignServerSettingComboBoxDataSource();
+            AssignCertificateComboBoxDataSource();
         }
 
         public FormAbstractFiling(IFiling filing
@@ -106,7 +106,7 @@ namespace de.solleNix.paperCMD.Settings.UI
             FillFileHandlingSetting();
         }
 
-        private void AssignServerSettingComboBoxDataSource()
+        private void AssignCertificateComboBoxDataSource()
         {
             // The handler is detached while DataSource, DisplayMember and ValueMember are set,
             // because binding a list selects its first item and would otherwise write that item
@@ -309,12 +309,12 @@ namespace de.solleNix.paperCMD.Settings.UI
         {
             // Signing counts as requested only if certificates exist, so a loaded NeedsSigning is
             // reset to false when none were passed.
-            bool IsChecked = checkBoxSign.Checked && signingSettings.Count > 0;
+            bool isChecked = checkBoxSign.Checked && signingSettings.Count > 0;
 
-            certificateLabel.Enabled = IsChecked;
-            certificateCombobox.Enabled = IsChecked;
+            certificateLabel.Enabled = isChecked;
+            certificateCombobox.Enabled = isChecked;
 
-            FilingDetailSetting.NeedsSigning = IsChecked;
+            FilingDetailSetting.NeedsSigning = isChecked;
         }
 
         private void CheckBoxFulltextOCR_CheckedChanged(object sender, EventArgs e)

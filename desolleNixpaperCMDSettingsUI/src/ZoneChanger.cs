@@ -105,7 +105,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 
 		// Private Methods (2) 
 
-		private void HideZonButtons(Panel panel)
+		private void HideZoneButtons(Panel panel)
 		{
 			// Copied to a list so removal does not change the collection being iterated.
 			List<Button> buttons = new List<Button>(panel.Controls.OfType<Button>());
@@ -134,7 +134,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 		{
 			panel.SuspendLayout();
 
-			HideZonButtons(panel);
+			HideZoneButtons(panel);
 
 			Control.ControlCollection cc = panel.Controls;
 
@@ -142,7 +142,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 			// Two halves of 61 pixels at x = -1 and x = 58 overlap by 2 pixels, so together they
 			// span the 120-pixel width.
 			int doubleHorizontalButtonLength = horizontalButtonLength / 2 + 1;
-			int horizontalButtonHeihgt = 22;
+			int horizontalButtonHeight = 22;
 
 
 			int verticalShortButtonlength = 54;
@@ -159,12 +159,12 @@ namespace de.solleNix.paperCMD.Settings.UI
 			#region Draw top
 			if (top == 1)
 			{
-				cc.Add(GenerateZoneButton(panel, -1, -1, horizontalButtonHeihgt, horizontalButtonLength, i++));
+				cc.Add(GenerateZoneButton(panel, -1, -1, horizontalButtonHeight, horizontalButtonLength, i++));
 			}
 			else
 			{
-				cc.Add(GenerateZoneButton(panel, -1, -1, horizontalButtonHeihgt, doubleHorizontalButtonLength, i++));
-				cc.Add(GenerateZoneButton(panel, 58, -1, horizontalButtonHeihgt, doubleHorizontalButtonLength, i++));
+				cc.Add(GenerateZoneButton(panel, -1, -1, horizontalButtonHeight, doubleHorizontalButtonLength, i++));
+				cc.Add(GenerateZoneButton(panel, 58, -1, horizontalButtonHeight, doubleHorizontalButtonLength, i++));
 			}
 			#endregion Draw Top
 			#region Draw right
@@ -187,12 +187,12 @@ namespace de.solleNix.paperCMD.Settings.UI
 			#region Draw bottom
 			if (bottom == 1)
 			{
-				cc.Add(GenerateZoneButton(panel, -1, 177, horizontalButtonHeihgt, horizontalButtonLength, i++));
+				cc.Add(GenerateZoneButton(panel, -1, 177, horizontalButtonHeight, horizontalButtonLength, i++));
 			}
 			else
 			{
-				cc.Add(GenerateZoneButton(panel, 58, 177, horizontalButtonHeihgt, doubleHorizontalButtonLength, i++));
-				cc.Add(GenerateZoneButton(panel, -1, 177, horizontalButtonHeihgt, doubleHorizontalButtonLength, i++));
+				cc.Add(GenerateZoneButton(panel, 58, 177, horizontalButtonHeight, doubleHorizontalButtonLength, i++));
+				cc.Add(GenerateZoneButton(panel, -1, 177, horizontalButtonHeight, doubleHorizontalButtonLength, i++));
 			}
 			#endregion Draw bottom
 			#region Draw left
