@@ -58,7 +58,7 @@ namespace de.solleNix.paperCMD.Settings.UI
             this.settingComboBox.SelectedValue = this.bindingValidationSettings[0].Value;
         }
 
-        private void RefreshServerSettingsCombobox(IRecognitionResultValidationSetting setting = null)
+        private void RefreshValidationSettingsCombobox(IRecognitionResultValidationSetting setting = null)
         {
             this.settingComboBox.SelectedValueChanged -= new System.EventHandler(this.SettingComboBox_SelectedValueChanged);
             this.settingComboBox.DataSource = this.bindingValidationSettings;
@@ -110,7 +110,7 @@ namespace de.solleNix.paperCMD.Settings.UI
         public void FillControls(List<IRecognitionResultValidationSetting> settings)
         {
             this.ValidationSettings = settings;
-            this.bindingValidationSettings = new BindingList<ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting>>(settings.Select<IRecognitionResultValidationSetting, ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting>>((IRecognitionResultValidationSetting v) => new ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting>(v.Name, v)).ToList<ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting>>());
+            this.bindingValidationSettings = new BindingList<ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting>>(settings.Select(v => new ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting>(v.Name, v)).ToList());
             if (this.AddValidationDummy)
             {
                 this.bindingValidationSettings.Insert(0, new ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting>(de.solleNix.paperCMD.Settings.UI.Properties.Resources.NO_VALIDATION, BarcodeValidationSetting.EMPTY));
@@ -143,7 +143,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         private void AddValidationSetting(IRecognitionResultValidationSetting setting)
         {
-            if (this.ValidationSettings.Any<IRecognitionResultValidationSetting>((IRecognitionResultValidationSetting v) => v.Name == setting.Name))
+            if (this.ValidationSettings.Any(v => v.Name == setting.Name))
             {
                 MessageBox.Show(de.solleNix.paperCMD.Settings.UI.Properties.Resources.EXTERNAL_SYSTEM_VALIDATION_EXISTS, de.solleNix.paperCMD.Settings.UI.Properties.Resources.EXTERNAL_SYSTEM_ENTRY_EXISTS_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -154,7 +154,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 
         protected override void ButtonDeleteSetting_Click(object sender, EventArgs e)
         {
-            ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting> item = this.bindingValidationSettings.FirstOrDefault<ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting>>((ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting> s) => s.Value.Equals(this.CurrentValidationSetting));
+            ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting> item = this.bindingValidationSettings.FirstOrDefault(s => s.Value.Equals(this.CurrentValidationSetting));
             if (item != null)
             {
                 this.bindingValidationSettings.Remove(item);
@@ -166,7 +166,7 @@ namespace de.solleNix.paperCMD.Settings.UI
         protected override void ButtonEditSetting_Click(object sender, EventArgs e)
         {
             BarcodeValidationSetting setting;
-            DRValidationSetting dRValidationSetting;
+            DRValidationSetting drValidationSetting;
             if ((setting = this.CurrentValidationSetting as BarcodeValidationSetting) != null)
             {
                 using FormBCValidation screen = new FormBCValidation(setting);
@@ -175,9 +175,9 @@ namespace de.solleNix.paperCMD.Settings.UI
                     this.UpdateSetting(screen.ValidationSetting);
                 }
             }
-            else if ((dRValidationSetting = this.CurrentValidationSetting as DRValidationSetting) != null)
+            else if ((drValidationSetting = this.CurrentValidationSetting as DRValidationSetting) != null)
             {
-                using FormDRValidation formDRValidation = new FormDRValidation(dRValidationSetting);
+                using FormDRValidation formDRValidation = new FormDRValidation(drValidationSetting);
                 if (formDRValidation.ShowDialog() != DialogResult.Cancel)
                 {
                     this.UpdateSetting(formDRValidation.ValidationSetting);
@@ -191,11 +191,11 @@ namespace de.solleNix.paperCMD.Settings.UI
             {
                 return;
             }
-            ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting> existingValue = this.bindingValidationSettings.FirstOrDefault<ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting>>((ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting> s) => this.comparer.Equals(s.Value, this.CurrentValidationSetting));
-            int settingIdx = this.ValidationSettings.FindIndex((IRecognitionResultValidationSetting v) => this.comparer.Equals(v, this.CurrentValidationSetting));
+            ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting> existingValue = this.bindingValidationSettings.FirstOrDefault(s => this.comparer.Equals(s.Value, this.CurrentValidationSetting));
+            int settingIdx = this.ValidationSettings.FindIndex(v => this.comparer.Equals(v, this.CurrentValidationSetting));
             int idx = this.bindingValidationSettings.IndexOf(existingValue);
             this.bindingValidationSettings[idx] = new ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting>(editedSetting.Name, editedSetting);
-            this.RefreshServerSettingsCombobox(editedSetting);
+            this.RefreshValidationSettingsCombobox(editedSetting);
             if (settingIdx >= 0)
             {
                 this.ValidationSettings[settingIdx] = editedSetting;

@@ -61,14 +61,13 @@ namespace de.solleNix.paperCMD.Settings.UI
             switch (this.Filing.GetType().Name)
             {
                 case "FolderFiling":
-                    this.filingSettingTextBox.Text = ((FolderFilingDestination)destination).ToString();
+                    this.filingSettingTextBox.Text = destination.ToString();
                     return;
                 case "EmailFiling":
-                    this.filingSettingTextBox.Text = this.Filing.Destination.ToString();
-                    this.filingSettingTextBox.Text = ((EmailFilingDestination)destination).ToString();
+                    this.filingSettingTextBox.Text = destination.ToString();
                     return;
                 case "ProFileFiling":
-                    this.filingSettingTextBox.Text = ((ProFileFilingDestination)destination).ToString().Replace("PLACEHOLDER_REFERENCE", Properties.Resources.PLACEHOLDER_REFERENCE);
+                    this.filingSettingTextBox.Text = destination.ToString().Replace("PLACEHOLDER_REFERENCE", Properties.Resources.PLACEHOLDER_REFERENCE);
                     return;
                 case "EloFiling":
                     return;

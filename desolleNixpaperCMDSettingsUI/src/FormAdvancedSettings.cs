@@ -10,7 +10,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 	public class FormAdvancedSettings : Form
 	{
 		#region Variablen
-		private readonly AbstractSettings currentProgramSettings;
+		private readonly AbstractSettings currentSettings;
 
 		private IContainer components;
 		private Button buttonOk;
@@ -46,7 +46,7 @@ namespace de.solleNix.paperCMD.Settings.UI
 			if (settings == null) return;
 			// The caller's object is kept, not a copy, so AssignSettings changes what the caller
 			// holds.
-			this.currentProgramSettings = settings;
+			this.currentSettings = settings;
 
 			this.externalSystemSmtpServer.FillControls(settings);
 			this.externalSystemProfileServer.FillControls(settings);
@@ -89,16 +89,16 @@ namespace de.solleNix.paperCMD.Settings.UI
 		/// </summary>
 		private void AssignSettings()
 		{
-			if (this.currentProgramSettings == null) return;
+			if (this.currentSettings == null) return;
 			this.externalSystemSmtpServer.ApplyEdits();
 			this.externalSystemProfileServer.ApplyEdits();
 			this.externalSystemKIServer.ApplyEdits();
-			this.currentProgramSettings.SmtpServerSettings = this.externalSystemSmtpServer.SmtpServerSettings;
-			this.currentProgramSettings.ProfileServerSettings = this.externalSystemProfileServer.Settings;
-			this.currentProgramSettings.KIServerSettings = this.externalSystemKIServer.Settings;
-			this.currentProgramSettings.ValidationSettings = this.externalSystemValidationRules.ValidationSettings;
-			this.currentProgramSettings.DeleteBlankPage = this.deleteBlankPagesCheckBox.Checked;
-			this.currentProgramSettings.DeskewImage = this.deskewImagesCheckBox.Checked;
+			this.currentSettings.SmtpServerSettings = this.externalSystemSmtpServer.SmtpServerSettings;
+			this.currentSettings.ProfileServerSettings = this.externalSystemProfileServer.Settings;
+			this.currentSettings.KIServerSettings = this.externalSystemKIServer.Settings;
+			this.currentSettings.ValidationSettings = this.externalSystemValidationRules.ValidationSettings;
+			this.currentSettings.DeleteBlankPage = this.deleteBlankPagesCheckBox.Checked;
+			this.currentSettings.DeskewImage = this.deskewImagesCheckBox.Checked;
 		}
 		#endregion
 

@@ -34,7 +34,7 @@ namespace de.solleNix.paperCMD.Settings.UI {
 
         private List<IFiling> filings;
 
-        private AbstractSettings programSettings;
+        private AbstractSettings settings;
 
         public IDocumentReferenceAreaOCRSetting AreaOcrSetting { get; }
 
@@ -51,10 +51,10 @@ namespace de.solleNix.paperCMD.Settings.UI {
         public FormDocumentReferenceValidationSetup(AbstractSettings settings, int area, AssignedFor assignedFor = AssignedFor.Filing) : this() {
             filings = settings.Filings;
             Area = area;
-            programSettings = settings;
+            this.settings = settings;
             // Only the first entry with a matching area is used, and later duplicates are ignored.
             // AssignedFor is applied only when no entry exists.
-            IDocumentReferenceAreaOCRSetting foundAreaOCRSetting = programSettings.DocumentReferenceOcrSettings.FirstOrDefault((IDocumentReferenceAreaOCRSetting s) => { return s.Area == area; });
+            IDocumentReferenceAreaOCRSetting foundAreaOCRSetting = settings.DocumentReferenceOcrSettings.FirstOrDefault(s => s.Area == area);
             // The new setting is not added to DocumentReferenceOcrSettings here. Callers read the
             // result from AreaOcrSetting.
             if (foundAreaOCRSetting != null) AreaOcrSetting = new DocumentReferenceAreaOCRSetting(foundAreaOCRSetting);
@@ -154,8 +154,8 @@ namespace de.solleNix.paperCMD.Settings.UI {
         /// </summary>
         private void FillFilingNames() {
             filingNames.Clear();
-            string emailCacheFilingName = programSettings.LocalCacheFilingSetting;
-            foreach (IFiling filing in filings.Where((IFiling f) => f.FilingName != emailCacheFilingName)) {
+            string localCacheFilingName = settings.LocalCacheFilingSetting;
+            foreach (IFiling filing in filings.Where(f => f.FilingName != localCacheFilingName)) {
                 filingNames.Add(new ComboboxDisplayValueGeneric<string>(filing.FilingName, filing.FilingName));
             }
         }
@@ -187,7 +187,7 @@ namespace de.solleNix.paperCMD.Settings.UI {
             // Languages are the .traineddata files in the Dictionaries folder next to this
             // assembly, so a file "deu.traineddata" yields "deu". The extension test is
             // case-sensitive, and other files are skipped.
-            foreach (string ocrLanguage in Directory.EnumerateFiles(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Dictionaries")).Where((string f) => Path.GetExtension(f) == ".traineddata").Select((string f) => Path.GetFileNameWithoutExtension(f))) {
+            foreach (string ocrLanguage in Directory.EnumerateFiles(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Dictionaries")).Where(f => Path.GetExtension(f) == ".traineddata").Select(f => Path.GetFileNameWithoutExtension(f))) {
                 ocrLanguages.Add(new OcrLanguageDisplayValue(ocrLanguage));
             }
         }
