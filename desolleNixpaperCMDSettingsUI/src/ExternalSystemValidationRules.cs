@@ -195,6 +195,8 @@ namespace de.solleNix.paperCMD.Settings.UI
             int settingIdx = this.ValidationSettings.FindIndex(v => this.comparer.Equals(v, this.CurrentValidationSetting));
             int idx = this.bindingValidationSettings.IndexOf(existingValue);
             this.bindingValidationSettings[idx] = new ComboboxDisplayValueGeneric<IRecognitionResultValidationSetting>(editedSetting.Name, editedSetting);
+            // Mono's ComboBox does not redraw a replaced item; a reset makes it read the list anew.
+            this.bindingValidationSettings.ResetBindings();
             this.RefreshValidationSettingsCombobox(editedSetting);
             if (settingIdx >= 0)
             {

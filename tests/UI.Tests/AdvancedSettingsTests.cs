@@ -82,17 +82,19 @@ public class AdvancedSettingsTests
 		old.ValidatorSettings.Add(new BCRegexValidationSetting { RegexPattern = "^A", RecognitionValidator = RecognitionValidatorType.OCR_REGEX });
 		settings.ValidationSettings.Add(old);
 		var form = new FormAdvancedSettings(settings);
-		Ui.Answer(() => Ui.Call(Ui.Field<ExternalSystemValidationRules>(form, "externalSystemValidationRules"), "ButtonEditSetting_Click"), f =>
-		{
-			Ui.Field<TextBox>(f, "nameTextBox").Text = "Neu";
-			Ui.Field<TextBox>(f, "regexTextBox").Text = "^B";
-			Ui.Call(f, "OkButton_Click");
-			return DialogResult.OK;
-		});
+		// Edited twice: the second edit starts from the first one's result.
+		foreach (string name in new[] { "Neu", "Neu2" })
+			Ui.Answer(() => Ui.Call(Ui.Field<ExternalSystemValidationRules>(form, "externalSystemValidationRules"), "ButtonEditSetting_Click"), f =>
+			{
+				Ui.Field<TextBox>(f, "nameTextBox").Text = name;
+				Ui.Field<TextBox>(f, "regexTextBox").Text = "^B";
+				Ui.Call(f, "OkButton_Click");
+				return DialogResult.OK;
+			});
 		Ui.Call(form, "ButtonOk_Click");
 		var edited = Assert.Single(settings.ValidationSettings);
 		Assert.Equal(old.Identifier, edited.Identifier);
-		Assert.Equal("Neu ^B", edited.Name + " " + ((BCRegexValidationSetting)edited.ValidatorSettings.Single()).RegexPattern);
+		Assert.Equal("Neu2 ^B", edited.Name + " " + ((BCRegexValidationSetting)edited.ValidatorSettings.Single()).RegexPattern);
 		Assert.Equal("Alt", old.Name);
 	}
 
